@@ -1,0 +1,8 @@
+namespace Framework
+{
+    public enum ResLoadType
+    {
+        Synchronize,
+        Asynchronize,
+    }
+}
