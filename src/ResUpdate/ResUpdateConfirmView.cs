@@ -63,7 +63,7 @@ namespace ResUpdate
             this._resource.Retain();
             _gameObject = MonoBehaviour.Instantiate(resource.GetAsset<GameObject>()) as GameObject;
             _transform = _gameObject.transform;
-            _layer = MonoSingleton<UILayerManager>.instance.GetLayer(UILayerManager.Type.Stage);
+            _layer = MonoSingleton<UILayerManager>.instance.GetLayer(UILayerType.Stage);
             _layer.AddChild(_transform, false);
 
             // These paths must match the ConfirmView prefab hierarchy. Find returns null
