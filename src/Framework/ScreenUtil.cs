@@ -1,0 +1,14 @@
+namespace Framework
+{
+    /// <summary>
+    /// 屏幕尺寸和设计尺寸
+    /// </summary>
+    public class ScreenUtil
+    {
+        public static float PreferWidth;
+        public static float PreferHeight;
+        public static float Width;
+        public static float Height;
+        public static float PreferAspect;
+    }
+}

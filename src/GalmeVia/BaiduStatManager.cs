@@ -1,0 +1,8 @@
+using Framework;
+
+namespace GalmeVia
+{
+    public class BaiduStatManager : Singleton<BaiduStatManager>
+    {
+    }
+}
