@@ -1,4 +1,3 @@
-using System.Collections;
 using Framework;
 using GalmeVia.Scripts.Start;
 using ResUpdate;
@@ -7,7 +6,7 @@ using UnityEngine;
 using Version = Framework.Version;
 
 /// <summary>
-/// 启动器：读取版本，按顺序执行启动命令
+/// 启动器：读取应用和本地的版本，再按顺序执行启动命令
 /// </summary>
 public class Starter : MonoSingleton<Starter>
 {
@@ -15,28 +14,36 @@ public class Starter : MonoSingleton<Starter>
     private StartContext _context;
     private MacroCommand _command;
 
-    private IEnumerator Start()
+    private void Start()
     {
         _context = new StartContext();
         _context.loadingView = new SplashLoadingView();
+        ResManager.instance.Load(FileUtil.GetAppFileUrl(VersionFile), ResStorageType.Remote, OnAppVersionLoaded);
+    }
 
-        WWW appVersion = new WWW(FileUtil.GetAppFileUrl(VersionFile));
-        yield return appVersion;
+    private void OnAppVersionLoaded(YResource resource)
+    {
         _context.appVersion = new Version();
-        _context.appVersion.Decode(appVersion.text);
+        _context.appVersion.Decode(resource.GetText());
+        ResManager.instance.Load(FileUtil.GetLocalShareFileUrl(VersionFile), ResStorageType.Remote, OnLocalVersionLoaded);
+    }
 
-        // Until resources are downloaded, the local version is the app's own.
-        WWW localVersion = new WWW(FileUtil.GetLocalShareFileUrl(VersionFile));
-        yield return localVersion;
+    /// <summary>
+    /// Until resources are downloaded there is no local version file, and the app's version stands.
+    /// </summary>
+    private void OnLocalVersionLoaded(YResource resource)
+    {
         _context.localVersion = _context.appVersion;
-        if (string.IsNullOrEmpty(localVersion.error))
+        if (string.IsNullOrEmpty(resource.error))
         {
             _context.localVersion = new Version();
-            _context.localVersion.Decode(localVersion.text);
+            _context.localVersion.Decode(resource.GetText());
         }
         Core.Config.LocalVersion = _context.localVersion.version;
         Core.Config.ResVersion = _context.localVersion.version;
 
+        // The config comes first; the server config, the index files and the add-on cleanup need
+        // nothing of each other; the version checks read the config the server may override.
         _command = new MacroCommand();
         _command.AddComand(new InitConfigCommand());
         _command.AddParallelCommands(new Command[] { new InitConfigFromServer(), new InitResManagerCommand(), new RemoveUnuseAddonPackageData() });
