@@ -7,7 +7,7 @@ namespace DragonBones
     /// <summary>
     /// 龙骨工厂：异步解析龙骨数据
     /// </summary>
-    public class YBUnityFactory
+    public class YBUnityFactory : BaseFactory
     {
         public static readonly YBUnityFactory factory = new YBUnityFactory();
 

@@ -1,4 +1,4 @@
-// Stand-in for the DragonBones runtime's Unity types: data assets, parsed data and the armature component.
+// Stand-in for the DragonBones runtime: the types the project names, data assets, parsed data and the armature component.
 using UnityEngine;
 
 namespace DragonBones
@@ -18,13 +18,39 @@ namespace DragonBones
         public string name;
     }
 
-    public class Armature
+    public delegate void ListenerDelegate<T>(string type, T eventObject);
+
+    public abstract class BaseObject
+    {
+    }
+
+    public class Armature : BaseObject
     {
         public bool flipX;
         public bool flipY;
     }
 
-    public class UnityArmatureComponent : MonoBehaviour
+    public class Animation : BaseObject
+    {
+    }
+
+    public class AnimationState : BaseObject
+    {
+    }
+
+    public class EventObject : BaseObject
+    {
+    }
+
+    public abstract class BaseFactory
+    {
+    }
+
+    public class UnityEventDispatcher<T> : MonoBehaviour
+    {
+    }
+
+    public class UnityArmatureComponent : UnityEventDispatcher<EventObject>
     {
         public UnityDragonBonesData unityData;
         public Armature armature = new Armature();

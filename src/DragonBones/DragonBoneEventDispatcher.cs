@@ -1,0 +1,6 @@
+namespace DragonBones
+{
+    public class DragonBoneEventDispatcher
+    {
+    }
+}
