@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace GalmeVia
+{
+    public class SpriteColorRecorder : MonoBehaviour
+    {
+    }
+}
