@@ -108,3 +108,20 @@ namespace LuaInterface
     {
     }
 }
+
+namespace LuaInterface
+{
+    /// <summary>
+    /// ToLua's injection station; nothing is injected here.
+    /// </summary>
+    public class LuaInjectionStation
+    {
+    }
+}
+
+/// <summary>
+/// ToLua's profiler; it measures nothing here.
+/// </summary>
+public class LuaProfiler
+{
+}
