@@ -1,4 +1,4 @@
-// Stand-in for ToLua's LuaInterface.LuaDLL, Debugger and Lua_Debug.
+// Stand-in for ToLua's LuaInterface.LuaDLL, Debugger, Lua_Debug, LuaInjectionStation and LuaProfiler.
 using System;
 using KeraLua;
 
