@@ -13,5 +13,20 @@ namespace UnityEngine
             this.y = y;
             this.z = z;
         }
+
+        public static Vector3 zero
+        {
+            get { return new Vector3(0, 0, 0); }
+        }
+
+        public static Vector3 one
+        {
+            get { return new Vector3(1, 1, 1); }
+        }
+
+        public static Vector3 operator *(Vector3 v, float d)
+        {
+            return new Vector3(v.x * d, v.y * d, v.z * d);
+        }
     }
 }
