@@ -163,6 +163,10 @@ namespace UnityEngine
                 case ".wav":
                 case ".mp3":
                     return new AudioClip(name, data);
+                case ".mp4":
+                    return new Video.VideoClip(name, data);
+                case ".mat":
+                    return new Material(null) { name = name };
                 case ".shader":
                     return new Shader(name, text());
                 case ".asset":

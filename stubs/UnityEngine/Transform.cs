@@ -1,4 +1,4 @@
-// Stand-in for the engine's UnityEngine.Transform: parent, children, position and scale (no rotation).
+// Stand-in for the engine's UnityEngine.Transform (parent, children, position and scale; no rotation) and RectTransform.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -104,5 +104,16 @@ namespace UnityEngine
             }
             return t;
         }
+    }
+
+    /// <summary>
+    /// Anchors and offsets are stored values; there is no layout.
+    /// </summary>
+    public class RectTransform : Transform
+    {
+        public Vector2 anchorMin { get; set; }
+        public Vector2 anchorMax { get; set; }
+        public Vector2 offsetMin { get; set; }
+        public Vector2 offsetMax { get; set; }
     }
 }

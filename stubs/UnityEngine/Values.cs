@@ -1,4 +1,4 @@
-// Stand-in for the engine's UnityEngine.Vector2, Color and Mathf.
+// Stand-in for the engine's UnityEngine.Vector2, Rect, Color and Mathf.
 namespace UnityEngine
 {
     public struct Vector2
@@ -21,6 +21,22 @@ namespace UnityEngine
         {
             get { return new Vector2(1, 1); }
         }
+    }
+
+    public struct Rect
+    {
+        public Rect(float x, float y, float width, float height)
+        {
+            this.x = x;
+            this.y = y;
+            this.width = width;
+            this.height = height;
+        }
+
+        public float x { get; set; }
+        public float y { get; set; }
+        public float width { get; set; }
+        public float height { get; set; }
     }
 
     public struct Color
