@@ -16,6 +16,10 @@ namespace UnityEngine
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
+        public delegate void LowMemoryCallback();
+
+        public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
+
         /// <summary>
         /// The app's own data folder; the program (or a test) sets it.
         /// </summary>

@@ -16,6 +16,10 @@ namespace UnityEngine
 
     public sealed class AudioClip : Object
     {
+        public delegate void PCMReaderCallback(float[] data);
+
+        public delegate void PCMSetPositionCallback(int position);
+
         private static readonly int[] Kbps = { 0, 32, 40, 48, 56, 64, 80, 96, 112, 128, 160, 192, 224, 256, 320, 0 };
 
         internal AudioClip(string name, byte[] data)

@@ -77,6 +77,8 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
+        public delegate void CameraCallback(Camera cam);
+
         /// <summary>
         /// The first enabled camera.
         /// </summary>

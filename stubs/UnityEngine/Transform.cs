@@ -111,6 +111,8 @@ namespace UnityEngine
     /// </summary>
     public class RectTransform : Transform
     {
+        public delegate void ReapplyDrivenProperties(RectTransform driven);
+
         public Vector2 anchorMin { get; set; }
         public Vector2 anchorMax { get; set; }
         public Vector2 offsetMin { get; set; }

@@ -1,5 +1,6 @@
-// Stand-in for the engine's UnityEngine.UI graphics (Graphic, MaskableGraphic, Text, RawImage) and UnityEngine.EventSystems' UIBehaviour and pointer events.
+// Stand-in for the engine's UnityEngine.UI (Text and RawImage hold their values; the other types only the Lua bindings name) and UnityEngine.EventSystems.
 using UnityEngine.EventSystems;
+using UnityEngine.Events;
 
 namespace UnityEngine.EventSystems
 {
@@ -27,6 +28,10 @@ namespace UnityEngine.EventSystems
     public class PointerEventData : BaseEventData
     {
     }
+
+    public class EventSystem : UIBehaviour
+    {
+    }
 }
 
 namespace UnityEngine.UI
@@ -47,5 +52,87 @@ namespace UnityEngine.UI
     public class RawImage : MaskableGraphic
     {
         public Texture texture { get; set; }
+    }
+
+    public class Image : MaskableGraphic
+    {
+    }
+
+    public class Selectable : UIBehaviour
+    {
+    }
+
+    public class Button : Selectable
+    {
+        public class ButtonClickedEvent : UnityEvent
+        {
+        }
+    }
+
+    public class Toggle : Selectable
+    {
+        public class ToggleEvent : UnityEvent<bool>
+        {
+        }
+    }
+
+    public class Slider : Selectable
+    {
+    }
+
+    public class Scrollbar : Selectable
+    {
+    }
+
+    public class InputField : Selectable
+    {
+        public delegate char OnValidateInput(string text, int charIndex, char addedChar);
+
+        public class OnChangeEvent : UnityEvent<string>
+        {
+        }
+
+        public class SubmitEvent : UnityEvent<string>
+        {
+        }
+    }
+
+    public class ToggleGroup : UIBehaviour
+    {
+    }
+
+    public class ScrollRect : UIBehaviour
+    {
+        public class ScrollRectEvent : UnityEvent<Vector2>
+        {
+        }
+    }
+
+    public class LayoutElement : UIBehaviour
+    {
+    }
+
+    public abstract class LayoutGroup : UIBehaviour
+    {
+    }
+
+    public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
+    {
+    }
+
+    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup
+    {
+    }
+
+    public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup
+    {
+    }
+
+    public class GridLayoutGroup : LayoutGroup
+    {
+    }
+
+    public class LayoutRebuilder
+    {
     }
 }
