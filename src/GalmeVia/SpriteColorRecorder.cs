@@ -1,8 +1,0 @@
-using UnityEngine;
-
-namespace GalmeVia
-{
-    public class SpriteColorRecorder : MonoBehaviour
-    {
-    }
-}
