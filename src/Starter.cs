@@ -56,5 +56,6 @@ public class Starter : MonoSingleton<Starter>
     private void OnStartCompleted(Command command)
     {
         Debug.Log("start commands completed: " + command.status);
+        MonoSingleton<LuaManager>.instance.StartMain();
     }
 }

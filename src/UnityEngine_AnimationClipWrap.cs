@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_AnimationClipWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AnimationClip), typeof(UnityEngine.Motion), null);
+		L.EndClass();
+	}
+}

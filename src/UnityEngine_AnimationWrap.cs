@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_AnimationWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Animation), typeof(UnityEngine.Behaviour), null);
+		L.EndClass();
+	}
+}

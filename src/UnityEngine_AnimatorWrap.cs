@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_AnimatorWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Animator), typeof(UnityEngine.Behaviour), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_AsyncOperationWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AsyncOperation), typeof(UnityEngine.YieldInstruction), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_AudioClipWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AudioClip), typeof(UnityEngine.Object), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_BehaviourWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Behaviour), typeof(UnityEngine.Component), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_CameraWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Camera), typeof(UnityEngine.Behaviour), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_CanvasGroupWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.CanvasGroup), typeof(UnityEngine.Behaviour), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_CanvasWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Canvas), typeof(UnityEngine.Behaviour), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_GameObjectWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.GameObject), typeof(UnityEngine.Object), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_LineRendererWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.LineRenderer), typeof(UnityEngine.Renderer), null);
+		L.EndClass();
+	}
+}

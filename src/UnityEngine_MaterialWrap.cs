@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_MaterialWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Material), typeof(UnityEngine.Object), null);
+		L.EndClass();
+	}
+}

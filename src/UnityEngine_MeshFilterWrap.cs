@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_MeshFilterWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.MeshFilter), typeof(UnityEngine.Component), null);
+		L.EndClass();
+	}
+}

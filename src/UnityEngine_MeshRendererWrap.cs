@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_MeshRendererWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.MeshRenderer), typeof(UnityEngine.Renderer), null);
+		L.EndClass();
+	}
+}

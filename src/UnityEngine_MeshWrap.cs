@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_MeshWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Mesh), typeof(UnityEngine.Object), null);
+		L.EndClass();
+	}
+}

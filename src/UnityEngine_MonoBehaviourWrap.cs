@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_MonoBehaviourWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.MonoBehaviour), typeof(UnityEngine.Behaviour), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_ParticleSystemWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.ParticleSystem), typeof(UnityEngine.Component), null);
+		L.EndClass();
+	}
+}

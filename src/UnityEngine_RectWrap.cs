@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_RectWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Rect), null, null);
+		L.EndClass();
+	}
+}

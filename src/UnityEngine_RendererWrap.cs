@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_RendererWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Renderer), typeof(UnityEngine.Component), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_SleepTimeoutWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.SleepTimeout), typeof(System.Object), null);
+		L.EndClass();
+	}
+}

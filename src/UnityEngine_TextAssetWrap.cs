@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_TextAssetWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.TextAsset), typeof(UnityEngine.Object), null);
+		L.EndClass();
+	}
+}

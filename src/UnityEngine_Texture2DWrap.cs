@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_Texture2DWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Texture2D), typeof(UnityEngine.Texture), null);
+		L.EndClass();
+	}
+}

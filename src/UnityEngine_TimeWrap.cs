@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_TimeWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginStaticLibs("Time");
+		L.EndStaticLibs();
+	}
+}

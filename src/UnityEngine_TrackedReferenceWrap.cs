@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_TrackedReferenceWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.TrackedReference), typeof(System.Object), null);
+		L.EndClass();
+	}
+}

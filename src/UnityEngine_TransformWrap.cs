@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_TransformWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Transform), typeof(UnityEngine.Component), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_UI_GraphicWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.UI.Graphic), typeof(UnityEngine.EventSystems.UIBehaviour), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_UI_GridLayoutGroupWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.UI.GridLayoutGroup), typeof(UnityEngine.UI.LayoutGroup), null);
+		L.EndClass();
+	}
+}

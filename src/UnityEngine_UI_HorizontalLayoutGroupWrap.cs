@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_UI_HorizontalLayoutGroupWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.UI.HorizontalLayoutGroup), typeof(UnityEngine.UI.HorizontalOrVerticalLayoutGroup), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_UI_HorizontalOrVerticalLayoutGroupWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.UI.HorizontalOrVerticalLayoutGroup), typeof(UnityEngine.UI.LayoutGroup), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_UI_ScrollRectWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.UI.ScrollRect), typeof(UnityEngine.EventSystems.UIBehaviour), null);
+		L.EndClass();
+	}
+}

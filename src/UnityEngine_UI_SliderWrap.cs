@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class UnityEngine_UI_SliderWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.UI.Slider), typeof(UnityEngine.UI.Selectable), null);
+		L.EndClass();
+	}
+}
