@@ -34,6 +34,9 @@ public static class TestEngine
         ResManager.instance.Dispose();
         HttpManager.instance.Dispose();
         UnityEngine.Object.Destroy(Scheduler.instance.gameObject);
+        UnityEngine.Object.Destroy(UILayerManager.instance.gameObject);
+        UnityEngine.Object.Destroy(((Starter)typeof(MonoSingleton<Starter>).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))?.gameObject);
+        UnityEngine.Object.Destroy(((LuaManager)typeof(MonoSingleton<LuaManager>).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))?.gameObject);
         EngineLoop.RunFrame(0);
         if (_dir != null)
         {
