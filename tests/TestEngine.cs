@@ -34,6 +34,11 @@ public static class TestEngine
         ResManager.instance.Dispose();
         HttpManager.instance.Dispose();
         UnityEngine.Object.Destroy(Scheduler.instance.gameObject);
+        BridgeTests.Drop<AudioManager>();
+        BridgeTests.Drop<VideoManager>();
+        BridgeTests.Drop<UILayerManager>();
+        BridgeTests.Drop<GalmeVia.NativeManager>();
+        BridgeTests.Drop<GalmeVia.ErrorHandler>();
         EngineLoop.RunFrame(0);
         if (_dir != null)
         {

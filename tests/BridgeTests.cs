@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Web;
+using DragonBones;
+using Framework;
+using GalmeVia;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+using static TestEngine;
+
+public class BridgeTests
+{
+    readonly string _dir = Reset();
+    static readonly Color Red = new Color(1, 0, 0, 1);
+
+    /// <summary>Destroys the singleton's object if there is one (its instance getter would make one).</summary>
+    internal static void Drop<T>() where T : MonoSingleton<T>
+    {
+        UnityEngine.Object.Destroy(((T)typeof(MonoSingleton<T>).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))?.gameObject);
+    }
+
+    static GameObject Tinted(Transform parent)
+    {
+        var go = new GameObject("r");
+        go.AddComponent<MeshRenderer>().material = new Material(null) { color = Red };
+        go.transform.SetParent(parent, false);
+        return go;
+    }
+
+    static Color Tint(GameObject go)
+    {
+        var colors = (Dictionary<string, Color>)typeof(Renderer).GetField("_colors", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(go.GetComponent<Renderer>());
+        return colors["_Color"];
+    }
+
+    [Fact]
+    public void TintReachesTheObjectAndItsChildrenAlsoLaterOnesAndUntintPutsTheSourceColourBack()
+    {
+        GameObject root = Tinted(null), child = Tinted(root.transform);
+        var green = new Color(0, 1, 0, 0.5f);
+
+        RenderUtil.AdjustRendererColor(root, 0, 1, 0, 0.5f);
+        GameObject late = Tinted(child.transform);
+        Assert.All(new[] { root, child, late }, go => Assert.Equal(green, Tint(go)));
+
+        RenderUtil.UnadjustRendererColor(root.transform);
+        Assert.All(new[] { root, child, late }, go => Assert.Equal(Red, Tint(go)));
+    }
+
+    [Fact]
+    public void PositionAndScaleAreSetAndReadAndScaleSignsBecomeFlipFlagsOnAnArmatureOrASprite()
+    {
+        Transform plain = new GameObject("p").transform, sprite = new GameObject("s").transform, bones = new GameObject("b").transform;
+        SpriteRenderer sr = sprite.gameObject.AddComponent<SpriteRenderer>();
+        bones.gameObject.AddComponent<SpriteRenderer>();
+        Armature armature = bones.gameObject.AddComponent<UnityArmatureComponent>().armature;
+
+        TransformUtil.SetPosition(plain, 1, 2, 3);
+        LuaStaticSetObj.pos_set_y(plain, 5);
+        TransformUtil.SetLocalPositionX(plain, 4);
+        Assert.Equal(new Vector3(4, 5, 3), plain.position);
+        LuaStaticSetObj.scale_set(plain, -2, 3, 1);
+        TransformUtil.MulScaleY(plain, -1);
+        Assert.Equal(new Vector3(-2, -3, 1), plain.localScale);
+
+        TransformUtil.SetScale(sprite, -2, -3, 1);
+        Assert.Equal(new Vector3(2, 3, 1), sprite.localScale);
+        Assert.True(sr.flipX && sr.flipY);
+        Assert.Equal(new Vector3(-2, -3, 1), TransformUtil.GetScale(sprite));
+
+        TransformUtil.SetScaleX(bones, -1);
+        Assert.True(armature.flipX && !armature.flipY);
+        Assert.False(bones.GetComponent<SpriteRenderer>().flipX);
+        Assert.Equal(-1, TransformUtil.GetScaleX(bones));
+    }
+
+    [Fact]
+    public void PhysicsMessagesReachTheDelegatesAlsoOnesSetFromLua()
+    {
+        var p = new GameObject("p").AddComponent<Physic2DToLua>();
+        var c = new GameObject("c").AddComponent<Collider2D>();
+        var hit = new Collision2D();
+        var got = new List<object>();
+        void Send(string message, object arg) => typeof(Physic2DToLua).GetMethod(message, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new[] { arg });
+        LuaState L = Lua(Framework_Physic2DToLuaWrap.Register);
+        L.DoString("function set(p) p.onCollisionExit2D = function(c) hit = c end end");
+
+        p.onTriggerEnter2D = got.Add;
+        L.GetFunction("set").Call(p);
+        Send("OnTriggerEnter2D", c);
+        Send("OnTriggerStay2D", c);
+        Send("OnCollisionExit2D", hit);
+
+        Assert.Equal(new object[] { c }, got);
+        Assert.Same(hit, L.DoString("return hit")[0]);
+    }
+
+    [Fact]
+    public void ANativeMessageCallsItsLuaListenerOnceAndAndroidCallsGoToTheDevice()
+    {
+        var L = new LuaState();
+        object[] r = L.DoString("t = {n = 0} function t:f(code) self.code = code self.n = self.n + 1 end return t.f, t");
+        var logs = new List<string>();
+        Application.LogCallback log = (m, s, t) => logs.Add(m);
+        Application.logMessageReceived += log;
+        Core.Config.WeChatAppId = "wx1";
+
+        NativeManager.instance.AddListener(NativeMessageType.WXLoginSuccess, (LuaFunction)r[0], (LuaTable)r[1]);
+        NativeManager.instance.NativeSendMessage("30$code");
+        NativeManager.instance.NativeSendMessage("30$again");
+        NativeManager.instance.LoginWeChat();
+        bool pad = NativeManager.instance.IsPad();
+        Application.logMessageReceived -= log;
+        Core.Config.WeChatAppId = null;
+
+        Assert.Equal(new object[] { "code", 1.0 }, L.DoString("return t.code, t.n"));
+        Assert.False(pad);
+        Assert.Contains("AndroidJavaClass com.galmevia.xblsurvival.service.WeChatService.login(wx1)", logs);
+    }
+
+    [Fact]
+    public void TheFirstErrorIsPostedOnceToTheConfiguredLogServerAndCollectMessagePostsEachTime()
+    {
+        var posts = new List<System.Collections.Specialized.NameValueCollection>();
+        string url = Serve(c =>
+        {
+            lock (posts)
+            {
+                posts.Add(HttpUtility.ParseQueryString(new StreamReader(c.Request.InputStream).ReadToEnd()));
+            }
+            return new byte[0];
+        });
+        Core.Config.Decode("{\"env\": \"test\", \"httpServers\": {\"logHttpServer\": \"" + url + "\"}}");
+        Core.Config.ResVersion = "1.2";
+        ErrorHandler handler = ErrorHandler.instance;
+        EngineLoop.RunFrame(0);
+
+        UnityEngine.Debug.LogError("boom");
+        UnityEngine.Debug.LogError("again");
+        handler.CollectMessage("note", "trace");
+        handler.CollectMessage("note", "trace");
+        Assert.True(RunUntil(() => posts.Count == 3));
+        RunUntil(() => false, 0.001f, 20);
+        Core.Config.Env = Core.Config.ResVersion = null;
+
+        Assert.Equal(3, posts.Count);
+        var first = posts.Single(p => p["data"].Contains("boom"));
+        Assert.Equal(new[] { "xblsurvivalClient_test", "log", "xblMathNumber" }, new[] { first["id"], first["typ"], first["appName"] });
+        Assert.StartsWith("1.2_" + SystemInfo.deviceModel + "_" + SystemInfo.operatingSystem + "_boom_", first["data"]);
+        Assert.Equal(2, posts.Count(p => p["data"].EndsWith("_note_trace")));
+    }
+}
