@@ -34,9 +34,13 @@ public static class TestEngine
         ResManager.instance.Dispose();
         HttpManager.instance.Dispose();
         UnityEngine.Object.Destroy(Scheduler.instance.gameObject);
-        UnityEngine.Object.Destroy(UILayerManager.instance.gameObject);
-        UnityEngine.Object.Destroy(((Starter)typeof(MonoSingleton<Starter>).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))?.gameObject);
-        UnityEngine.Object.Destroy(((LuaManager)typeof(MonoSingleton<LuaManager>).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))?.gameObject);
+        Drop<AudioManager>();
+        Drop<VideoManager>();
+        Drop<UILayerManager>();
+        Drop<GalmeVia.NativeManager>();
+        Drop<GalmeVia.ErrorHandler>();
+        Drop<Starter>();
+        Drop<LuaManager>();
         EngineLoop.RunFrame(0);
         if (_dir != null)
         {
@@ -46,6 +50,14 @@ public static class TestEngine
         Application.streamingAssetsPath = Directory.CreateDirectory(Path.Combine(_dir, "app")).FullName;
         Application.persistentDataPath = Directory.CreateDirectory(Path.Combine(_dir, "data")).FullName;
         return _dir;
+    }
+
+    /// <summary>
+    /// Destroys the MonoSingleton's object if there is one, without making one through instance.
+    /// </summary>
+    public static void Drop<T>() where T : MonoSingleton<T>
+    {
+        UnityEngine.Object.Destroy(((T)typeof(MonoSingleton<T>).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))?.gameObject);
     }
 
     /// <summary>
