@@ -277,13 +277,40 @@ public class Framework_AudioManagerWrap
 		{
 			int count = LuaDLL.lua_gettop(L);
 
-			if (count == 3)
+			if (count == 2)
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				Framework.AudioPlayer o = obj.PlayWarn(arg0);
+				ToLua.PushObject(L, o);
+				return 1;
+			}
+			else if (count == 3 && TypeChecker.CheckTypes<bool>(L, 3))
 			{
 				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
 				string arg0 = ToLua.CheckString(L, 2);
 				bool arg1 = LuaDLL.luaL_checkboolean(L, 3);
 				Framework.AudioPlayer o = obj.PlayWarn(arg0, arg1);
 				ToLua.PushObject(L, o);
+				return 1;
+			}
+			else if (count == 3)
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+				int o = obj.PlayWarn(arg0, arg1);
+				LuaDLL.lua_pushnumber(L, o);
+				return 1;
+			}
+			else if (count == 4 && TypeChecker.CheckTypes<LuaFunction, LuaTable>(L, 3))
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				LuaFunction arg1 = ToLua.ToLuaFunction(L, 3);
+				LuaTable arg2 = ToLua.ToLuaTable(L, 4);
+				int o = obj.PlayWarn(arg0, arg1, arg2);
+				LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
 			else if (count == 4)
@@ -367,13 +394,40 @@ public class Framework_AudioManagerWrap
 		{
 			int count = LuaDLL.lua_gettop(L);
 
-			if (count == 3)
+			if (count == 2)
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				Framework.AudioPlayer o = obj.PlayWWWWarn(arg0);
+				ToLua.PushObject(L, o);
+				return 1;
+			}
+			else if (count == 3 && TypeChecker.CheckTypes<bool>(L, 3))
 			{
 				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
 				string arg0 = ToLua.CheckString(L, 2);
 				bool arg1 = LuaDLL.luaL_checkboolean(L, 3);
 				Framework.AudioPlayer o = obj.PlayWWWWarn(arg0, arg1);
 				ToLua.PushObject(L, o);
+				return 1;
+			}
+			else if (count == 3)
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+				int o = obj.PlayWWWWarn(arg0, arg1);
+				LuaDLL.lua_pushnumber(L, o);
+				return 1;
+			}
+			else if (count == 4 && TypeChecker.CheckTypes<LuaFunction, LuaTable>(L, 3))
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				LuaFunction arg1 = ToLua.ToLuaFunction(L, 3);
+				LuaTable arg2 = ToLua.ToLuaTable(L, 4);
+				int o = obj.PlayWWWWarn(arg0, arg1, arg2);
+				LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
 			else if (count == 4)
@@ -450,13 +504,40 @@ public class Framework_AudioManagerWrap
 		{
 			int count = LuaDLL.lua_gettop(L);
 
-			if (count == 3)
+			if (count == 2)
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				Framework.AudioPlayer o = obj.PlaySound(arg0);
+				ToLua.PushObject(L, o);
+				return 1;
+			}
+			else if (count == 3 && TypeChecker.CheckTypes<bool>(L, 3))
 			{
 				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
 				string arg0 = ToLua.CheckString(L, 2);
 				bool arg1 = LuaDLL.luaL_checkboolean(L, 3);
 				Framework.AudioPlayer o = obj.PlaySound(arg0, arg1);
 				ToLua.PushObject(L, o);
+				return 1;
+			}
+			else if (count == 3)
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+				int o = obj.PlaySound(arg0, arg1);
+				LuaDLL.lua_pushnumber(L, o);
+				return 1;
+			}
+			else if (count == 4 && TypeChecker.CheckTypes<LuaFunction, LuaTable>(L, 3))
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				LuaFunction arg1 = ToLua.ToLuaFunction(L, 3);
+				LuaTable arg2 = ToLua.ToLuaTable(L, 4);
+				int o = obj.PlaySound(arg0, arg1, arg2);
+				LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
 			else if (count == 4)
@@ -498,13 +579,40 @@ public class Framework_AudioManagerWrap
 		{
 			int count = LuaDLL.lua_gettop(L);
 
-			if (count == 3)
+			if (count == 2)
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				Framework.AudioPlayer o = obj.PlayWWWSound(arg0);
+				ToLua.PushObject(L, o);
+				return 1;
+			}
+			else if (count == 3 && TypeChecker.CheckTypes<bool>(L, 3))
 			{
 				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
 				string arg0 = ToLua.CheckString(L, 2);
 				bool arg1 = LuaDLL.luaL_checkboolean(L, 3);
 				Framework.AudioPlayer o = obj.PlayWWWSound(arg0, arg1);
 				ToLua.PushObject(L, o);
+				return 1;
+			}
+			else if (count == 3)
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+				int o = obj.PlayWWWSound(arg0, arg1);
+				LuaDLL.lua_pushnumber(L, o);
+				return 1;
+			}
+			else if (count == 4 && TypeChecker.CheckTypes<LuaFunction, LuaTable>(L, 3))
+			{
+				Framework.AudioManager obj = (Framework.AudioManager)ToLua.CheckObject<Framework.AudioManager>(L, 1);
+				string arg0 = ToLua.CheckString(L, 2);
+				LuaFunction arg1 = ToLua.ToLuaFunction(L, 3);
+				LuaTable arg2 = ToLua.ToLuaTable(L, 4);
+				int o = obj.PlayWWWSound(arg0, arg1, arg2);
+				LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
 			else if (count == 4)

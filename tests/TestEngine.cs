@@ -34,6 +34,9 @@ public static class TestEngine
         ResManager.instance.Dispose();
         HttpManager.instance.Dispose();
         UnityEngine.Object.Destroy(Scheduler.instance.gameObject);
+        UnityEngine.Object.Destroy(AudioManager.instance.gameObject);
+        UnityEngine.Object.Destroy(GalmeVia.NativeManager.instance.gameObject);
+        UnityEngine.Object.Destroy(LuaManager.instance.gameObject);
         EngineLoop.RunFrame(0);
         if (_dir != null)
         {

@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Framework;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+using static TestEngine;
+
+public class BinderTests
+{
+    readonly string _dir = Reset();
+    readonly LuaState L = new LuaState();
+
+    public BinderTests()
+    {
+        LuaBinder.Bind(L);
+        L.DoString("t = {}");
+    }
+
+    object Eval(string e) => L.DoString("return " + e)[0];
+
+    /// <summary>
+    /// A WAV file of 8-bit mono samples at 1000 a second, the given number of them.
+    /// </summary>
+    static byte[] Wav(int samples)
+    {
+        var s = new MemoryStream();
+        var w = new BinaryWriter(s);
+        w.Write("RIFF"u8);
+        w.Write(36 + samples);
+        w.Write("WAVEfmt "u8);
+        foreach (int i in new[] { 16, 1 | 1 << 16, 1000, 1000, 1 | 8 << 16 })
+        {
+            w.Write(i);
+        }
+        w.Write("data"u8);
+        w.Write(samples);
+        w.Write(new byte[samples]);
+        return s.ToArray();
+    }
+
+    [Fact]
+    public void ResManagerLoadsForLuaAndCallsBackWithSelf()
+    {
+        File.WriteAllText(_dir + "/a.txt", "hi");
+        L.DoString($"Framework.ResManager.instance:Load('file://{_dir}/a.txt', Framework.ResStorageType.Remote, function(self, r) self.text = r:GetText() end, t)");
+        Assert.True(RunUntil(() => "hi".Equals(Eval("t.text"))));
+    }
+
+    [Fact]
+    public void AudioManagerPlaysASoundOfItsBundleAndCallsBackAtItsEnd()
+    {
+        Zip(_dir + "/app/Res/sound.ab", ("s/a.wav", Wav(100)));
+        ResManager.instance.resPathData = new ResPathData();
+        ResManager.instance.resPathData.AddBundleName("s/a.wav", "sound.ab");
+        ResManager.instance.resDependData = new ResDependData();
+        float start = Time.time;
+        Assert.Equal(0.0, Eval("Framework.AudioManager.instance:PlaySound('s/a.wav', function(self) self.ended = true end, t)"));
+        Assert.True(RunUntil(() => Eval("t.ended") != null, 0.01f));
+        Assert.True(Time.time - start >= 0.1f);
+    }
+
+    [Fact]
+    public void HttpManagerPostsAJsonRequestAndCallsBackWithTheResponse()
+    {
+        string url = Serve(c => Encoding.UTF8.GetBytes(new StreamReader(c.Request.InputStream).ReadToEnd()));
+        L.DoString($@"local q = Framework.HttpRequest_JsonData.New('{url}') q:AddParameter('k', 'v')
+            Framework.HttpManager.instance:Request(q, function(self, r) self.text = r.text end, t)");
+        Assert.True(RunUntil(() => "{\"k\":\"v\"}".Equals(Eval("t.text"))));
+    }
+
+    [Fact]
+    public void NativeMessagesReachTheLuaListenerOfTheirType()
+    {
+        L.DoString(@"local n = GalmeVia.NativeManager.instance
+            n:AddListener(GalmeVia.NativeMessageType.WXLoginSuccess, function(self, code) self.code = code end, t)
+            n:NativeSendMessage('30$code')");
+        Assert.Equal("code", Eval("t.code"));
+    }
+
+    [Fact]
+    public void ByteBufferWrittenInLuaReadsBack()
+    {
+        Assert.Equal(new object[] { 7.0, "hé", 1.5, true }, L.DoString(@"local w = Framework.ByteBuffer.New()
+            w:WriteInt(7) w:WriteString('hé') w:WriteDouble(1.5) w:WriteBoolean(true)
+            local r = Framework.ByteBuffer.New(w:ToBytes())
+            return r:ReadInt(), r:ReadString(), r:ReadDouble(), r:ReadBoolean()"));
+    }
+
+    [Fact]
+    public void ALuaDelegateServesAsTheLoadCallback()
+    {
+        File.WriteAllText(_dir + "/a.txt", "hi");
+        L.DoString($"Framework.ResManager.instance:Load('file://{_dir}/a.txt', Framework.ResStorageType.Remote, System.Action_Framework_YResource(function(r) t.text = r:GetText() end))");
+        Assert.True(RunUntil(() => "hi".Equals(Eval("t.text"))));
+    }
+
+    [Fact]
+    public void PreloadedClassRegistersOnFirstRequire()
+    {
+        Assert.Equal(new object[] { null, true }, L.DoString(
+            "local before = rawget(UnityEngine, 'MeshRenderer') return before, rawequal(require 'UnityEngine.MeshRenderer', UnityEngine.MeshRenderer)"));
+    }
+
+    [Fact]
+    public void TriggerCallsStartListenersOnceAtStartAndDestroyListenersAtOnDestroy()
+    {
+        LuaState S = LuaManager.instance.luaState;
+        var go = new GameObject("view");
+        S.DoString(@"log = {} t = {} function t:on(...) log[#log + 1] = table.concat({...}, ',') end
+            function add(tr) local m = Framework.MonoBehaviourTrigger.Get(tr) m:AddStartListener(t.on, t, 'start', 'a') m:AddDestroyListener(t.on, t, 'destroy') end");
+        LuaFunction add = S.GetFunction("add");
+        add.Call(go.transform);
+        add.Call(go.transform);
+        EngineLoop.RunFrame(0);
+        add.Call(go.transform);
+        EngineLoop.RunFrame(0);
+        UnityEngine.Object.Destroy(go);
+        EngineLoop.RunFrame(0);
+        Assert.Equal(new object[] { "start,a", "destroy" }, S.DoString("return table.unpack(log)"));
+    }
+
+    [Fact]
+    public void TheProgramRunsTheStartCommandsThenLuaMain()
+    {
+        FieldInfo[] fields = typeof(Core.Config).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+        object[] saved = fields.Select(f => f.GetValue(null) is Dictionary<string, string> d ? new Dictionary<string, string>(d) : f.GetValue(null)).ToArray();
+        string url = Serve(c =>
+        {
+            c.Response.StatusCode = 404;
+            return new byte[0];
+        });
+        string src = Path.GetFullPath(AppContext.BaseDirectory + "../../../../StreamingAssets");
+        foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
+        {
+            string to = Application.streamingAssetsPath + f[src.Length..];
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.WriteAllBytes(to, f.EndsWith(".txt") ? Encoding.UTF8.GetBytes(File.ReadAllText(f).Replace("http://127.0.0.1:8080/", url)) : File.ReadAllBytes(f));
+        }
+        var log = new List<string>();
+        Application.LogCallback onLog = (message, trace, type) => log.Add(message);
+        Application.logMessageReceived += onLog;
+        LuaState S = LuaManager.instance.luaState;
+        S.DoString("function print(s) printed = s end");
+
+        Starter starter = new GameObject("Starter").AddComponent<Starter>();
+        bool ran = RunUntil(() => S.DoString("return printed")[0] != null);
+
+        Application.logMessageReceived -= onLog;
+        UnityEngine.Object.Destroy(starter.gameObject);
+        for (int i = 0; i < fields.Length; i++)
+        {
+            fields[i].SetValue(null, saved[i]);
+        }
+        Assert.True(ran);
+        Assert.Equal("Main", S.DoString("return printed")[0]);
+        Assert.Contains("start commands completed: Success", log);
+    }
+
+    [Fact]
+    public void TriggerListenersRemovedWithTheirPairDoNotRun()
+    {
+        LuaState S = LuaManager.instance.luaState;
+        var go = new GameObject("view");
+        S.DoString(@"log = {} a, b = {name = 'a'}, {name = 'b'} function on(self) log[#log + 1] = self.name end
+            function add(tr) local m = Framework.MonoBehaviourTrigger.Get(tr)
+                m:AddStartListener(on, a) m:AddStartListener(on, b) m:AddDestroyListener(on, a) m:AddDestroyListener(on, b) end
+            function remove(tr) local m = Framework.MonoBehaviourTrigger.Get(tr) m:RemoveStartListener(on, a) m:RemoveDestroyListener(on, b) end");
+        S.GetFunction("add").Call(go.transform);
+        S.GetFunction("remove").Call(go.transform);
+        EngineLoop.RunFrame(0);
+        UnityEngine.Object.Destroy(go);
+        EngineLoop.RunFrame(0);
+        Assert.Equal(new object[] { "b", "a" }, S.DoString("return table.unpack(log)"));
+    }
+
+    [Fact]
+    public void ALuaErrorInACallbackComesBackToTheLuaCaller()
+    {
+        object[] r = L.DoString(@"local n = GalmeVia.NativeManager.instance
+            n:AddListener(GalmeVia.NativeMessageType.WXLoginSuccess, function() error('no code') end, t)
+            return pcall(n.NativeSendMessage, n, '30')");
+        Assert.False((bool)r[0]);
+        Assert.Contains("no code", (string)r[1]);
+    }
+
+    [Fact]
+    public void PlayCallsMayLeaveOutTheLoopFlag()
+    {
+        ResManager.instance.resPathData = new ResPathData();
+        ResManager.instance.resDependData = new ResDependData();
+        object[] r = L.DoString(@"local a = Framework.AudioManager.instance
+            return a:PlaySound('a.wav'), a:PlayWarn('b.wav', true), a:PlaySound('c.wav', System.Action(function() end)), select(2, pcall(a.PlayWarn, a))");
+        Assert.IsType<AudioPlayer>(r[0]);
+        Assert.IsType<AudioPlayer>(r[1]);
+        Assert.Equal(1.0, r[2]);
+        Assert.Contains("invalid arguments to method: Framework.AudioManager.PlayWarn", (string)r[3]);
+    }
+}
