@@ -19,11 +19,6 @@ namespace UnityEngine
             Write(message, LogType.Log);
         }
 
-        public static void LogWarning(object message)
-        {
-            Write(message, LogType.Warning);
-        }
-
         public static void LogError(object message)
         {
             Write(message, LogType.Error);
