@@ -12,7 +12,7 @@ namespace ResUpdate
 
         public event Action EventProgressCompleted;
 
-        public float progress { get; private set; }
+        private float _progress;
 
         public SplashLoadingView()
         {
@@ -21,13 +21,13 @@ namespace ResUpdate
 
         public bool IsProgressing()
         {
-            return progress < 1;
+            return _progress < 1;
         }
 
         private void OnTick(float deltaTime)
         {
-            progress = Math.Min(1, progress + deltaTime / Duration);
-            if (progress >= 1)
+            _progress = Math.Min(1, _progress + deltaTime / Duration);
+            if (_progress >= 1)
             {
                 MonoSingleton<Scheduler>.instance.RemoveFrameListener(OnTick);
                 if (EventProgressCompleted != null)
