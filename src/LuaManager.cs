@@ -14,6 +14,7 @@ public class LuaManager : MonoSingleton<LuaManager>
         base.Awake();
         luaState = new LuaState();
         LuaBinder.Bind(luaState);
+        luaState.AddSearchPath(Application.streamingAssetsPath + "/Lua");
     }
 
     /// <summary>

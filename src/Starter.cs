@@ -16,6 +16,8 @@ public class Starter : MonoSingleton<Starter>
 
     private void Start()
     {
+        // Made first, so it reports the first error of the whole start.
+        _ = MonoSingleton<GalmeVia.ErrorHandler>.instance;
         _context = new StartContext();
         _context.loadingView = new SplashLoadingView();
         ResManager.instance.Load(FileUtil.GetAppFileUrl(VersionFile), ResStorageType.Remote, OnAppVersionLoaded);

@@ -127,38 +127,56 @@ public class BinderTests
     [Fact]
     public void TheProgramRunsTheStartCommandsThenLuaMain()
     {
-        FieldInfo[] fields = typeof(Core.Config).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
-        object[] saved = fields.Select(f => f.GetValue(null) is Dictionary<string, string> d ? new Dictionary<string, string>(d) : f.GetValue(null)).ToArray();
         string url = Serve(c =>
         {
             c.Response.StatusCode = 404;
             return new byte[0];
         });
-        string src = Path.GetFullPath(AppContext.BaseDirectory + "../../../../StreamingAssets");
-        foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
-        {
-            string to = Application.streamingAssetsPath + f[src.Length..];
-            Directory.CreateDirectory(Path.GetDirectoryName(to));
-            File.WriteAllBytes(to, f.EndsWith(".txt") ? Encoding.UTF8.GetBytes(File.ReadAllText(f).Replace("http://127.0.0.1:8080/", url)) : File.ReadAllBytes(f));
-        }
         var log = new List<string>();
         Application.LogCallback onLog = (message, trace, type) => log.Add(message);
         Application.logMessageReceived += onLog;
         LuaState S = LuaManager.instance.luaState;
         S.DoString("function print(s) printed = s end");
 
-        Starter starter = new GameObject("Starter").AddComponent<Starter>();
+        Starter starter = StartApp(url);
         bool ran = RunUntil(() => S.DoString("return printed")[0] != null);
 
         Application.logMessageReceived -= onLog;
         UnityEngine.Object.Destroy(starter.gameObject);
-        for (int i = 0; i < fields.Length; i++)
-        {
-            fields[i].SetValue(null, saved[i]);
-        }
         Assert.True(ran);
         Assert.Equal("Main", S.DoString("return printed")[0]);
         Assert.Contains("start commands completed: Success", log);
+    }
+
+    [Fact]
+    public void MainRequiresAScriptBesideItThatReadsTheScreenSize()
+    {
+        string url = Serve(c =>
+        {
+            c.Response.StatusCode = 404;
+            return new byte[0];
+        });
+        LuaState S = LuaManager.instance.luaState;
+        S.DoString("function print(s) printed = s end");
+        StartApp(url, ("Main.lua", "function Main() print(require 'Game') end"),
+            ("Game.lua", "return string.format('%dx%d', Framework.ScreenUtil.Width, Framework.ScreenUtil.Height)"));
+        Assert.True(RunUntil(() => S.DoString("return printed")[0] != null));
+        Assert.Equal("1280x720", S.DoString("return printed")[0]);
+    }
+
+    [Fact]
+    public void ATriggeredObjectDestroyedAfterTheLuaManagerCallsNoListenerAndBuildsNoManager()
+    {
+        LuaManager manager = LuaManager.instance;
+        var go = new GameObject("view");
+        manager.luaState.DoString("function add(tr) Framework.MonoBehaviourTrigger.Get(tr):AddDestroyListener(print, nil) end");
+        manager.luaState.GetFunction("add").Call(go.transform);
+        UnityEngine.Object.Destroy(manager.gameObject);
+        EngineLoop.RunFrame(0);
+        UnityEngine.Object.Destroy(go);
+        EngineLoop.RunFrame(0);
+        Assert.Same(manager, LuaManager.instance);
+        Assert.True(manager == null);
     }
 
     [Fact]

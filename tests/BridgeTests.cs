@@ -110,7 +110,6 @@ public class BridgeTests
         NativeManager.instance.LoginWeChat();
         bool pad = NativeManager.instance.IsPad();
         Application.logMessageReceived -= log;
-        Core.Config.WeChatAppId = null;
 
         Assert.Equal(new object[] { "code", 1.0 }, L.DoString("return t.code, t.n"));
         Assert.False(pad);
@@ -118,34 +117,35 @@ public class BridgeTests
     }
 
     [Fact]
-    public void TheFirstErrorIsPostedOnceToTheConfiguredLogServerAndCollectMessagePostsEachTime()
+    public void TheProgramPostsItsFirstErrorOnceToTheLogServerAndCollectMessagePostsEachTime()
     {
+        typeof(ErrorHandler).GetField("_isFirstTime", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
         var posts = new List<System.Collections.Specialized.NameValueCollection>();
         string url = Serve(c =>
         {
             lock (posts)
             {
-                posts.Add(HttpUtility.ParseQueryString(new StreamReader(c.Request.InputStream).ReadToEnd()));
+                if (c.Request.Url.AbsolutePath == "/log")
+                {
+                    posts.Add(HttpUtility.ParseQueryString(new StreamReader(c.Request.InputStream).ReadToEnd()));
+                }
             }
+            c.Response.StatusCode = 404;
             return new byte[0];
         });
-        Core.Config.Decode("{\"env\": \"test\", \"httpServers\": {\"logHttpServer\": \"" + url + "\"}}");
-        Core.Config.ResVersion = "1.2";
-        ErrorHandler handler = ErrorHandler.instance;
-        EngineLoop.RunFrame(0);
+        StartApp(url, ("Main.lua", "function Main() error('boom') end"));
+        Assert.True(RunUntil(() => posts.Count == 1));
 
-        UnityEngine.Debug.LogError("boom");
         UnityEngine.Debug.LogError("again");
-        handler.CollectMessage("note", "trace");
-        handler.CollectMessage("note", "trace");
+        ErrorHandler.instance.CollectMessage("note", "trace");
+        ErrorHandler.instance.CollectMessage("note", "trace");
         Assert.True(RunUntil(() => posts.Count == 3));
         RunUntil(() => false, 0.001f, 20);
-        Core.Config.Env = Core.Config.ResVersion = null;
 
         Assert.Equal(3, posts.Count);
-        var first = posts.Single(p => p["data"].Contains("boom"));
-        Assert.Equal(new[] { "xblsurvivalClient_test", "log", "xblMathNumber" }, new[] { first["id"], first["typ"], first["appName"] });
-        Assert.StartsWith("1.2_" + SystemInfo.deviceModel + "_" + SystemInfo.operatingSystem + "_boom_", first["data"]);
+        Assert.Equal(new[] { "xblsurvivalClient_dev", "log", "xblMathNumber" }, new[] { posts[0]["id"], posts[0]["typ"], posts[0]["appName"] });
+        Assert.StartsWith("1.0.0_" + SystemInfo.deviceModel + "_" + SystemInfo.operatingSystem + "_LuaException: ", posts[0]["data"]);
+        Assert.Contains("boom", posts[0]["data"]);
         Assert.Equal(2, posts.Count(p => p["data"].EndsWith("_note_trace")));
     }
 }

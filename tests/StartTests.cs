@@ -28,10 +28,6 @@ public class StartTests : IDisposable
     public void Dispose()
     {
         Application.internetReachability = _reach;
-        Config.Env = Config.ResVersion = Config.LocalVersion = Config.LatestVersion = Config.ChannelId = Config.WeChatAppId = Config.UrlConfig = null;
-        Config.IsInAudit = false;
-        Config.Urls.Clear();
-        Config.SetAppUrl(null);
     }
 
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);

@@ -21,7 +21,7 @@ public static class TestEngine
     static string _dir;
 
     /// <summary>
-    /// Stops the last test's servers, loads and singletons, then sets streamingAssetsPath to the
+    /// Stops the last test's servers, loads and singletons, empties the config, then sets streamingAssetsPath to the
     /// new temp folder's "app" and persistentDataPath to its "data"; returns the temp folder.
     /// </summary>
     public static string Reset()
@@ -33,7 +33,7 @@ public static class TestEngine
         YShaderUtils.Clear();
         ResManager.instance.Dispose();
         HttpManager.instance.Dispose();
-        UnityEngine.Object.Destroy(Scheduler.instance.gameObject);
+        Drop<Scheduler>();
         Drop<AudioManager>();
         Drop<VideoManager>();
         Drop<UILayerManager>();
@@ -42,6 +42,17 @@ public static class TestEngine
         Drop<Starter>();
         Drop<LuaManager>();
         EngineLoop.RunFrame(0);
+        foreach (System.Reflection.FieldInfo f in typeof(Core.Config).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+        {
+            if (f.GetValue(null) is Dictionary<string, string> d)
+            {
+                d.Clear();
+            }
+            else
+            {
+                f.SetValue(null, f.FieldType == typeof(bool) ? false : null);
+            }
+        }
         if (_dir != null)
         {
             Directory.Delete(_dir, true);
@@ -53,11 +64,33 @@ public static class TestEngine
     }
 
     /// <summary>
-    /// Destroys the MonoSingleton's object if there is one, without making one through instance.
+    /// Destroys the MonoSingleton's object if there is one, without making one through instance,
+    /// and resets instance, so the next use makes a new one.
     /// </summary>
     public static void Drop<T>() where T : MonoSingleton<T>
     {
         UnityEngine.Object.Destroy(((T)typeof(MonoSingleton<T>).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))?.gameObject);
+        MonoSingleton<T>.instance = null;
+    }
+
+    /// <summary>
+    /// Starts the program as example/ does, over a copy of the shipped app data whose server urls
+    /// point at url, with the given Lua files (name, text) over its Lua folder.
+    /// </summary>
+    public static Starter StartApp(string url, params (string name, string text)[] lua)
+    {
+        string src = Path.GetFullPath(AppContext.BaseDirectory + "../../../../StreamingAssets");
+        foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
+        {
+            string to = Application.streamingAssetsPath + f[src.Length..];
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.WriteAllBytes(to, f.EndsWith(".txt") ? Encoding.UTF8.GetBytes(File.ReadAllText(f).Replace("http://127.0.0.1:8080/", url)) : File.ReadAllBytes(f));
+        }
+        foreach (var (name, text) in lua)
+        {
+            File.WriteAllText(Application.streamingAssetsPath + "/Lua/" + name, text);
+        }
+        return new GameObject("Starter").AddComponent<Starter>();
     }
 
     /// <summary>

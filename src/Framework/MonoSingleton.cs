@@ -13,7 +13,8 @@ namespace Framework
         {
             get
             {
-                if (_instance == null)
+                // Only when none was ever set: a destroyed instance stays and compares == null.
+                if (ReferenceEquals(_instance, null))
                 {
                     GameObject go = new GameObject(typeof(T).Name);
                     Object.DontDestroyOnLoad(go);
@@ -33,12 +34,11 @@ namespace Framework
             _instance = (T)this;
         }
 
+        /// <summary>
+        /// Leaves the field, so the destroyed instance is not built again.
+        /// </summary>
         public virtual void OnDestroy()
         {
-            if (_instance == this)
-            {
-                _instance = null;
-            }
         }
     }
 }

@@ -7,8 +7,8 @@ namespace Framework
     {
         public static float PreferWidth;
         public static float PreferHeight;
-        public static float Width;
-        public static float Height;
+        public static float Width = UnityEngine.Screen.width;
+        public static float Height = UnityEngine.Screen.height;
         public static float PreferAspect;
     }
 }

@@ -104,6 +104,18 @@ return function(f) return function(...) return chk(f(...)) end end, newclass,
         }
 
         /// <summary>
+        /// Puts a folder first on the search path of require.
+        /// </summary>
+        public void AddSearchPath(string fullPath)
+        {
+            lua.GetGlobal("package");
+            lua.GetField(-1, "path");
+            lua.PushString(fullPath + "/?.lua;" + lua.ToString(-1, false));
+            lua.SetField(-3, "path");
+            lua.Pop(2);
+        }
+
+        /// <summary>
         /// The function at a global name, dotted names included ("a.b.f"); null if there is none.
         /// </summary>
         public LuaFunction GetFunction(string name)

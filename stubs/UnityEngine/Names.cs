@@ -122,8 +122,20 @@ namespace UnityEngine
     {
     }
 
+    /// <summary>
+    /// The device's screen: a plain fixed size.
+    /// </summary>
     public sealed class Screen
     {
+        public static int width
+        {
+            get { return 1280; }
+        }
+
+        public static int height
+        {
+            get { return 720; }
+        }
     }
 
     public class PlayerPrefs
