@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Text;
 using Framework;
 using LuaInterface;
@@ -85,10 +83,10 @@ public class BinderTests
     [Fact]
     public void ByteBufferWrittenInLuaReadsBack()
     {
-        Assert.Equal(new object[] { 7.0, "hé", 1.5, true }, L.DoString(@"local w = Framework.ByteBuffer.New()
-            w:WriteInt(7) w:WriteString('hé') w:WriteDouble(1.5) w:WriteBoolean(true)
+        Assert.Equal(new object[] { 7.0, "hé", 1.5, true, true }, L.DoString(@"local w = Framework.ByteBuffer.New()
+            w:WriteInt(7) w:WriteString('hé') w:WriteDouble(1.5) w:WriteBoolean(true) w:WriteLong(9007199254740993)
             local r = Framework.ByteBuffer.New(w:ToBytes())
-            return r:ReadInt(), r:ReadString(), r:ReadDouble(), r:ReadBoolean()"));
+            return r:ReadInt(), r:ReadString(), r:ReadDouble(), r:ReadBoolean(), r:ReadLong() == 9007199254740993"));
     }
 
     [Fact]
@@ -124,44 +122,62 @@ public class BinderTests
         Assert.Equal(new object[] { "start,a", "destroy" }, S.DoString("return table.unpack(log)"));
     }
 
-    [Fact]
-    public void TheProgramRunsTheStartCommandsThenLuaMain()
+    /// <summary>
+    /// Starts the program with the given Lua files and a server that answers 404; returns what
+    /// Lua printed last once it printed.
+    /// </summary>
+    object RunMain(params (string name, string text)[] lua)
     {
         string url = Serve(c =>
         {
             c.Response.StatusCode = 404;
             return new byte[0];
         });
+        LuaState S = LuaManager.instance.luaState;
+        S.DoString("function print(s) printed = s end");
+        StartApp(url, lua);
+        Assert.True(RunUntil(() => S.DoString("return printed")[0] != null));
+        return S.DoString("return printed")[0];
+    }
+
+    [Fact]
+    public void TheProgramRunsTheStartCommandsThenLuaMain()
+    {
         var log = new List<string>();
         Application.LogCallback onLog = (message, trace, type) => log.Add(message);
         Application.logMessageReceived += onLog;
-        LuaState S = LuaManager.instance.luaState;
-        S.DoString("function print(s) printed = s end");
-
-        Starter starter = StartApp(url);
-        bool ran = RunUntil(() => S.DoString("return printed")[0] != null);
-
+        object printed = RunMain();
         Application.logMessageReceived -= onLog;
-        UnityEngine.Object.Destroy(starter.gameObject);
-        Assert.True(ran);
-        Assert.Equal("Main", S.DoString("return printed")[0]);
+        Assert.Equal("Main", printed);
         Assert.Contains("start commands completed: Success", log);
     }
 
     [Fact]
     public void MainRequiresAScriptBesideItThatReadsTheScreenSize()
     {
-        string url = Serve(c =>
-        {
-            c.Response.StatusCode = 404;
-            return new byte[0];
-        });
-        LuaState S = LuaManager.instance.luaState;
-        S.DoString("function print(s) printed = s end");
-        StartApp(url, ("Main.lua", "function Main() print(require 'Game') end"),
-            ("Game.lua", "return string.format('%dx%d', Framework.ScreenUtil.Width, Framework.ScreenUtil.Height)"));
-        Assert.True(RunUntil(() => S.DoString("return printed")[0] != null));
-        Assert.Equal("1280x720", S.DoString("return printed")[0]);
+        Assert.Equal("1280x720", RunMain(("Main.lua", "function Main() print(require 'Game') end"),
+            ("Game.lua", "return string.format('%dx%d', Framework.ScreenUtil.Width, Framework.ScreenUtil.Height)")));
+    }
+
+    [Fact]
+    public void MainPutsALoadedPrefabInTheSceneAndWorksOnItsObjects()
+    {
+        object printed = RunMain(("Main.lua", @"function Main()
+            Framework.ResManager.instance:Load('Assets/GalmeVia/Res/View/System/SelectView.prefab', Framework.ResStorageType.Local, function(self, r)
+                view = UnityEngine.Object.Instantiate(r:GetAsset())
+                local title = view.transform:Find('Dialog/Txt_Title')
+                Framework.RenderUtil.AdjustRendererColor(view, 1, 0.5, 0.5, 1)
+                Framework.TransformUtil.SetScale(title, 2, 3, 4)
+                local s = Framework.TransformUtil.GetScale(title)
+                local c = Framework.GameObjectUtil.AddComponent(view, typeof(Framework.ClickTrigger))
+                UnityEngine.Object.Destroy(view)
+                print(table.concat({view.name, title.parent.parent.name, s.x, s.y, s.z, tostring(c.gameObject == view)}, ','))
+            end, {})
+        end"));
+        Assert.Equal("SelectView(Clone),SelectView(Clone),2.0,3.0,4.0,true", printed);
+        var view = (GameObject)LuaManager.instance.luaState.DoString("return view")[0];
+        Assert.True(view == null);
+        Assert.NotNull(view.GetComponent<AdjustTintColorObserver>());
     }
 
     [Fact]

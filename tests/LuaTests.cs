@@ -74,7 +74,7 @@ public class LuaTests
     public void EventsCallLuaListenersWithSelfAfterCSharpOnes()
     {
         using LuaState L = NewState();
-        L.DoString("log = '' obj = {name = 'obj'} function obj.on(self, v) log = log .. self.name .. ':' .. type(v) .. ';' end");
+        L.DoString("log = '' obj = {name = 'obj'} function obj.on(self, v) log = log .. self.name .. ':' .. (type(v) == 'userdata' and v.Length .. v[0] .. v[1] or type(v)) .. ';' end");
         Func<LuaFunction> on = () => L.GetFunction("obj.on");
         Func<LuaTable> self = () => (LuaTable)L.DoString("return obj")[0];
         Func<object> log = () => L.DoString("return log")[0];
@@ -96,7 +96,7 @@ public class LuaTests
         many.AddListener(on(), self());
         plain.InvokeAndCleanup();
         many.Invoke(1, "x");
-        Assert.Equal("obj:string;obj:string;obj:nil;obj:userdata;", log());
+        Assert.Equal("obj:string;obj:string;obj:nil;obj:21x;", log());
         Assert.False(plain.HasListener());
     }
 

@@ -68,7 +68,7 @@ namespace LuaInterface
 
         public static long tolua_checkint64(IntPtr L, int pos)
         {
-            return (long)luaL_checknumber(L, pos);
+            return Of(L).IsInteger(pos) ? Of(L).ToInteger(pos) : (long)luaL_checknumber(L, pos);
         }
 
         public static int luaL_throw(IntPtr L, string message)

@@ -78,6 +78,57 @@ return function(f) return function(...) return chk(f(...)) end end, newclass,
             tbRef = lua.Ref(LuaRegistry.Index);
             classRef = lua.Ref(LuaRegistry.Index);
             wrapRef = lua.Ref(LuaRegistry.Index);
+            OpenBaseLibs();
+        }
+
+        /// <summary>
+        /// What ToLua's runtime registers itself: UnityEngine.Object, the global typeof(class
+        /// table) and arrays, read as a[i] from 0 and a.Length.
+        /// </summary>
+        void OpenBaseLibs()
+        {
+            BeginModule(null);
+            BeginModule("UnityEngine");
+            UnityEngine_ObjectWrap.Register(this);
+            EndModule();
+            RegFunction("typeof", TypeOf);
+            EndModule();
+            lua.RawGetInteger(LuaRegistry.Index, GetMetaReference(typeof(Array)));
+            RegFunction("__index", ArrayIndex);
+            lua.Pop(1);
+        }
+
+        int TypeOf(IntPtr L)
+        {
+            Lua l = LuaDLL.Of(L);
+            foreach (KeyValuePair<Type, int> c in classes)
+            {
+                l.RawGetInteger(LuaRegistry.Index, c.Value);
+                bool same = l.RawEqual(1, -1);
+                l.Pop(1);
+                if (same)
+                {
+                    ToLua.Push(L, c.Key);
+                    return 1;
+                }
+            }
+            l.PushNil();
+            return 1;
+        }
+
+        static int ArrayIndex(IntPtr L)
+        {
+            try
+            {
+                Array a = (Array)ToLua.ToObject(L, 1);
+                Lua l = LuaDLL.Of(L);
+                ToLua.Push(L, l.Type(2) == LuaType.Number ? a.GetValue((int)l.ToNumber(2)) : l.ToString(2, false) == "Length" ? a.Length : null);
+                return 1;
+            }
+            catch (Exception e)
+            {
+                return LuaDLL.toluaL_exception(L, e);
+            }
         }
 
         /// <summary>

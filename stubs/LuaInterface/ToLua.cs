@@ -15,7 +15,8 @@ namespace LuaInterface
     {
         /// <summary>
         /// nil, booleans, numbers, strings (byte[] too) and Lua references map to Lua values;
-        /// anything else, enums included, goes as a userdata of its class table.
+        /// Vector3 and Vector2 to tables of x, y(, z); anything else, enums and arrays included,
+        /// goes as a userdata of its class table.
         /// </summary>
         public static void Push(IntPtr L, object o)
         {
@@ -49,10 +50,44 @@ namespace LuaInterface
             {
                 l.PushNumber(Convert.ToDouble(o));
             }
+            else if (o is UnityEngine.Vector3 v3)
+            {
+                PushXYZ(l, v3.x, v3.y, v3.z);
+            }
+            else if (o is UnityEngine.Vector2 v2)
+            {
+                PushXYZ(l, v2.x, v2.y);
+            }
             else
             {
                 LuaState.Get(L).PushObject(l, o);
             }
+        }
+
+        static void PushXYZ(Lua l, params float[] xyz)
+        {
+            l.CreateTable(0, xyz.Length);
+            for (int i = 0; i < xyz.Length; i++)
+            {
+                l.PushNumber(xyz[i]);
+                l.SetField(-2, "xyz"[i].ToString());
+            }
+        }
+
+        /// <summary>
+        /// A table of x, y, z as a Vector3.
+        /// </summary>
+        public static UnityEngine.Vector3 ToVector3(IntPtr L, int pos)
+        {
+            Lua l = LuaDLL.Of(L);
+            float[] xyz = new float[3];
+            for (int i = 0; i < 3; i++)
+            {
+                l.GetField(pos, "xyz"[i].ToString());
+                xyz[i] = (float)l.ToNumber(-1);
+                l.Pop(1);
+            }
+            return new UnityEngine.Vector3(xyz[0], xyz[1], xyz[2]);
         }
 
         public static void PushObject(IntPtr L, object o)
