@@ -17,7 +17,6 @@ public class BridgeTests
     readonly string _dir = Reset();
     static readonly Color Red = new Color(1, 0, 0, 1);
 
-    /// <summary>Destroys the singleton's object if there is one (its instance getter would make one).</summary>
     static GameObject Tinted(Transform parent)
     {
         var go = new GameObject("r");
@@ -33,7 +32,7 @@ public class BridgeTests
     }
 
     [Fact]
-    public void TintReachesTheObjectAndItsChildrenAlsoLaterOnesAndUntintPutsTheSourceColourBack()
+    public void TintReachesTheObjectAndItsChildrenAlsoLaterOnesAndUntintPutsTheSourceColourBackEachTime()
     {
         GameObject root = Tinted(null), child = Tinted(root.transform);
         var green = new Color(0, 1, 0, 0.5f);
@@ -43,6 +42,11 @@ public class BridgeTests
         Assert.All(new[] { root, child, late }, go => Assert.Equal(green, Tint(go)));
 
         RenderUtil.UnadjustRendererColor(root.transform);
+        Assert.All(new[] { root, child, late }, go => Assert.Equal(Red, Tint(go)));
+
+        RenderUtil.AdjustRendererColor(root, 1, 0.5f, 0.5f, 1);
+        Assert.All(new[] { root, child, late }, go => Assert.Equal(new Color(1, 0.5f, 0.5f, 1), Tint(go)));
+        RenderUtil.UnadjustRendererColor(root);
         Assert.All(new[] { root, child, late }, go => Assert.Equal(Red, Tint(go)));
     }
 

@@ -101,6 +101,49 @@ public class LuaTests
     }
 
     [Fact]
+    public void AListenerThatRemovesItselfWhileCalledLeavesTheOthersCalled()
+    {
+        using LuaState L = NewState();
+        Action remove = null;
+        L.BeginModule(null);
+        L.RegFunction("remove", l => { remove(); return 0; });
+        L.EndModule();
+        L.DoString("log = '' function first() log = log .. 'first ' remove() end function second() log = log .. 'second ' end function third() log = log .. 'third ' end");
+        LuaFunction[] lua = Array.ConvertAll(new[] { "first", "second", "third" }, L.GetFunction);
+        var log = new List<string>();
+        var plain = new EventAction();
+        var one = new EventActionT1<int>();
+        var many = new EventActionTn();
+        Action p = null;
+        Action<int> o = null;
+        Action<object[]> m = null;
+        p = () => { log.Add("first"); plain.RemoveListener(p); };
+        o = i => { log.Add("first"); one.RemoveListener(o); };
+        m = a => { log.Add("first"); many.RemoveListener(m); };
+        plain.AddListener(p);
+        plain.AddListener(() => log.Add("second"));
+        one.AddListener(o);
+        one.AddListener(i => log.Add("second"));
+        many.AddListener(m);
+        many.AddListener(a => log.Add("second"));
+        foreach (LuaFunction f in lua)
+        {
+            plain.AddListener(f, null);
+            one.AddListener(f, null);
+            many.AddListener(f, null);
+        }
+
+        remove = () => plain.RemoveListener(lua[0], null);
+        plain.Invoke();
+        remove = () => one.RemoveListener(lua[0], null);
+        one.Invoke(1);
+        remove = () => many.RemoveListener(lua[0], null);
+        many.Invoke();
+        Assert.Equal(new[] { "first", "second", "first", "second", "first", "second" }, log);
+        Assert.Equal("first second third first second third first second third ", L.DoString("return log")[0]);
+    }
+
+    [Fact]
     public void LuaErrorInListenerReachesCSharp()
     {
         using LuaState L = NewState();

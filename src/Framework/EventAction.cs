@@ -68,12 +68,14 @@ namespace Framework
 
         public void Invoke()
         {
-            for (LinkedListNode<Action> node = _listCsharpListener.First; node != null; node = node.Next)
+            for (LinkedListNode<Action> node = _listCsharpListener.First, next; node != null; node = next)
             {
+                next = node.Next;
                 node.Value.Invoke();
             }
-            for (LinkedListNode<LuaListener> node = _listLuaListener.First; node != null; node = node.Next)
+            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = next)
             {
+                next = node.Next;
                 node.Value.Invoke();
             }
         }

@@ -66,13 +66,15 @@ namespace Framework
 
         public void Invoke(T arg)
         {
-            for (LinkedListNode<Action<T>> node = _listCsharpListener.First; node != null; node = node.Next)
+            for (LinkedListNode<Action<T>> node = _listCsharpListener.First, next; node != null; node = next)
             {
+                next = node.Next;
                 node.Value.Invoke(arg);
             }
 
-            for (LinkedListNode<LuaListener> node = _listLuaListener.First; node != null; node = node.Next)
+            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = next)
             {
+                next = node.Next;
                 // The argument is passed to Lua through the generic Invoke of LuaListener.
                 node.Value.Invoke<T>(arg);
             }

@@ -70,13 +70,15 @@ namespace Framework
         /// </summary>
         public void Invoke(params object[] arg)
         {
-            for (LinkedListNode<Action<object[]>> node = _listCsharpListener.First; node != null; node = node.Next)
+            for (LinkedListNode<Action<object[]>> node = _listCsharpListener.First, next; node != null; node = next)
             {
+                next = node.Next;
                 node.Value.Invoke(arg);
             }
 
-            for (LinkedListNode<LuaListener> node = _listLuaListener.First; node != null; node = node.Next)
+            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = next)
             {
+                next = node.Next;
                 // The whole array goes to Lua as one value of type object[].
                 node.Value.Invoke<object[]>(arg);
             }

@@ -18,13 +18,14 @@ namespace Framework
 
         public static void AdjustRendererColor(GameObject gameObject, float r, float g, float b, float a)
         {
-            // Added on first use and reused after that, so repeated calls never stack observers on
-            // one object.
+            // Added on first use and reused, enabled again, after that, so repeated calls never
+            // stack observers on one object.
             var observer = gameObject.GetComponent<AdjustTintColorObserver>();
             if (observer == null)
             {
                 observer = gameObject.AddComponent<AdjustTintColorObserver>();
             }
+            observer.enabled = true;
             observer.SetTintColor(r, g, b, a);
         }
 
