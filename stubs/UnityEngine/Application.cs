@@ -64,9 +64,19 @@ namespace UnityEngine
 
     public static class Time
     {
+        private static readonly System.Diagnostics.Stopwatch Clock = System.Diagnostics.Stopwatch.StartNew();
+
         public static float deltaTime { get; internal set; }
         public static float time { get; internal set; }
-        public static float realtimeSinceStartup { get; internal set; }
+
+        /// <summary>
+        /// The real time since the program started.
+        /// </summary>
+        public static float realtimeSinceStartup
+        {
+            get { return (float)Clock.Elapsed.TotalSeconds; }
+        }
+
         public static int frameCount { get; internal set; }
     }
 }

@@ -12,7 +12,6 @@ namespace UnityEngine
             Time.frameCount++;
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
-            Time.realtimeSinceStartup += deltaTime;
             AsyncOperation.Poll();
             Behaviour[] all = Behaviour.live.ToArray();
             foreach (Behaviour b in all)

@@ -89,6 +89,8 @@ namespace UnityEngine.Networking
                     return;
                 }
                 var message = new HttpRequestMessage(new HttpMethod(_method), uri);
+                // Its own connection, closed after it, so the result depends only on the server.
+                message.Headers.ConnectionClose = true;
                 if (uploadHandler != null)
                 {
                     message.Content = new Body(this, uploadHandler.data);
