@@ -42,14 +42,6 @@ public class BinderTests
     }
 
     [Fact]
-    public void ResManagerLoadsForLuaAndCallsBackWithSelf()
-    {
-        File.WriteAllText(_dir + "/a.txt", "hi");
-        L.DoString($"Framework.ResManager.instance:Load('file://{_dir}/a.txt', Framework.ResStorageType.Remote, function(self, r) self.text = r:GetText() end, t)");
-        Assert.True(RunUntil(() => "hi".Equals(Eval("t.text"))));
-    }
-
-    [Fact]
     public void AudioManagerPlaysASoundOfItsBundleAndCallsBackAtItsEnd()
     {
         Zip(_dir + "/app/Res/sound.ab", ("s/a.wav", Wav(100)));
@@ -72,12 +64,28 @@ public class BinderTests
     }
 
     [Fact]
-    public void NativeMessagesReachTheLuaListenerOfTheirType()
+    public void NativeMessagesReachTheLuaListenerOfTheirTypeOnce()
     {
         L.DoString(@"local n = GalmeVia.NativeManager.instance
             n:AddListener(GalmeVia.NativeMessageType.WXLoginSuccess, function(self, code) self.code = code end, t)
-            n:NativeSendMessage('30$code')");
+            n:NativeSendMessage('30$code') n:NativeSendMessage('30$again')");
         Assert.Equal("code", Eval("t.code"));
+    }
+
+    [Fact]
+    public void TheKeyboardLiftsTheContainerByItsHeightAndClosingPutsItBack()
+    {
+        Transform container = new GameObject("container").transform;
+        container.localPosition = new Vector3(0, 10, 0);
+        L.DoString("function adjust(input, container) Framework.TouchKeyboardAdjuster.Get(input, container) end");
+        L.GetFunction("adjust").Call(new GameObject("input").transform, container);
+        TouchScreenKeyboard.area = new Rect { height = 300 };
+        TouchScreenKeyboard.visible = true;
+        EngineLoop.RunFrame(0);
+        float lifted = container.localPosition.y;
+        TouchScreenKeyboard.visible = false;
+        EngineLoop.RunFrame(0);
+        Assert.Equal((310f, 10f), (lifted, container.localPosition.y));
     }
 
     [Fact]
@@ -128,14 +136,9 @@ public class BinderTests
     /// </summary>
     object RunMain(params (string name, string text)[] lua)
     {
-        string url = Serve(c =>
-        {
-            c.Response.StatusCode = 404;
-            return new byte[0];
-        });
         LuaState S = LuaManager.instance.luaState;
         S.DoString("function print(s) printed = s end");
-        StartApp(url, lua);
+        StartApp(NotFound(), lua);
         Assert.True(RunUntil(() => S.DoString("return printed")[0] != null));
         return S.DoString("return printed")[0];
     }

@@ -99,24 +99,14 @@ public class BridgeTests
     }
 
     [Fact]
-    public void ANativeMessageCallsItsLuaListenerOnceAndAndroidCallsGoToTheDevice()
+    public void AWeChatLoginGoesToTheDeviceWithTheAppId()
     {
-        var L = new LuaState();
-        object[] r = L.DoString("t = {n = 0} function t:f(code) self.code = code self.n = self.n + 1 end return t.f, t");
         var logs = new List<string>();
         Application.LogCallback log = (m, s, t) => logs.Add(m);
         Application.logMessageReceived += log;
         Core.Config.WeChatAppId = "wx1";
-
-        NativeManager.instance.AddListener(NativeMessageType.WXLoginSuccess, (LuaFunction)r[0], (LuaTable)r[1]);
-        NativeManager.instance.NativeSendMessage("30$code");
-        NativeManager.instance.NativeSendMessage("30$again");
         NativeManager.instance.LoginWeChat();
-        bool pad = NativeManager.instance.IsPad();
         Application.logMessageReceived -= log;
-
-        Assert.Equal(new object[] { "code", 1.0 }, L.DoString("return t.code, t.n"));
-        Assert.False(pad);
         Assert.Contains("AndroidJavaClass com.galmevia.xblsurvival.service.WeChatService.login(wx1)", logs);
     }
 

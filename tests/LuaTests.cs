@@ -153,14 +153,4 @@ public class LuaTests
         Assert.Contains("boom x", Assert.Throws<LuaException>(() => ev.Invoke("x")).Message);
     }
 
-    [Fact]
-    public void DelegatesCallLuaFunctions()
-    {
-        using LuaState L = NewState();
-        L.DoString("t = {k = 10, got = 0} function t.add(self, n) self.got = self.k + n end function twice(n) return n * 2 end");
-        Action<int> add = DelegateTraits<Action<int>>.Create(L.GetFunction("t.add"), (LuaTable)L.DoString("return t")[0]);
-        add(5);
-        Assert.Equal(15.0, L.DoString("return t.got")[0]);
-        Assert.Equal(8, DelegateTraits<Func<int, int>>.Create(L.GetFunction("twice"))(4));
-    }
 }

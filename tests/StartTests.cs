@@ -42,10 +42,13 @@ public class StartTests : IDisposable
 
     static byte[] Pack<T>(T data) => MessagePackSerializer.Get<T>().PackSingleObject(data);
 
-    static StartContext StartProgram()
+    /// <summary>
+    /// Starts the program over the shipped app data, its server urls pointed at a server that
+    /// answers 404 (url).
+    /// </summary>
+    static StartContext StartProgram(out string url)
     {
-        Application.streamingAssetsPath = App;
-        Starter starter = new GameObject("Starter").AddComponent<Starter>();
+        Starter starter = StartApp(url = NotFound());
         Assert.True(RunUntil(() => Field<Command>(starter, "_command")?.status == Command.Status.Success, 0.02f));
         return Field<StartContext>(starter, "_context");
     }
@@ -53,14 +56,14 @@ public class StartTests : IDisposable
     [Fact]
     public void TheProgramGoesThroughEveryStartCommand()
     {
-        StartContext context = StartProgram();
+        StartContext context = StartProgram(out string url);
 
-        Assert.Equal(("dev", "official", "http://127.0.0.1:8080/version.txt"), (Config.Env, Config.ChannelId, Config.Urls["appVersionFile"]));
+        Assert.Equal(("dev", "official", url + "version.txt"), (Config.Env, Config.ChannelId, Config.Urls["appVersionFile"]));
         Assert.Equal("1.0.0", context.appVersion.version);
         Assert.Same(context.appVersion, context.localVersion);
         Assert.Same(context.appVersion, context.latestVersion);
         Assert.Equal(("1.0.0", "1.0.0", "1.0.0"), (Config.LocalVersion, Config.ResVersion, Config.LatestVersion));
-        Assert.Equal("http://127.0.0.1:8080/app", Config.GetAppUrl());
+        Assert.Equal(url + "app", Config.GetAppUrl());
         Assert.Equal("system_view.ab", ResManager.instance.resPathData.GetBundleName("Assets/GalmeVia/Res/View/System/SelectView.prefab"));
         Assert.NotNull(ResManager.instance.resDependData);
         Assert.NotNull(ResManager.instance.addonPackData);
@@ -71,7 +74,7 @@ public class StartTests : IDisposable
     public void ADownloadedVersionFileSetsTheLocalVersion()
     {
         File.WriteAllText(_dir + "/data/version.txt", "{\"version\": \"1.2.0\"}");
-        StartContext context = StartProgram();
+        StartContext context = StartProgram(out _);
 
         Assert.Equal(("1.0.0", "1.2.0"), (context.appVersion.version, context.localVersion.version));
         Assert.Equal(("1.2.0", "1.2.0"), (Config.LocalVersion, Config.ResVersion));

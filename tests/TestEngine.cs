@@ -74,6 +74,18 @@ public static class TestEngine
     }
 
     /// <summary>
+    /// Starts a server that answers 404 to everything; returns its url.
+    /// </summary>
+    public static string NotFound()
+    {
+        return Serve(c =>
+        {
+            c.Response.StatusCode = 404;
+            return new byte[0];
+        });
+    }
+
+    /// <summary>
     /// Starts the program as example/ does, over a copy of the shipped app data whose server urls
     /// point at url, with the given Lua files (name, text) over its Lua folder.
     /// </summary>
