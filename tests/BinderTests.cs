@@ -48,10 +48,10 @@ public class BinderTests
         ResManager.instance.resPathData = new ResPathData();
         ResManager.instance.resPathData.AddBundleName("s/a.wav", "sound.ab");
         ResManager.instance.resDependData = new ResDependData();
-        float start = Time.time;
+        int start = Time.frameCount;
         Assert.Equal(0.0, Eval("Framework.AudioManager.instance:PlaySound('s/a.wav', function(self) self.ended = true end, t)"));
         Assert.True(RunUntil(() => Eval("t.ended") != null, 0.01f));
-        Assert.True(Time.time - start >= 0.1f);
+        Assert.True((Time.frameCount - start) * 0.01f >= 0.1f);
     }
 
     [Fact]

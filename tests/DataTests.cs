@@ -41,7 +41,7 @@ public class DataTests
     public void SceneTerrainDataRoundTripsAndReadsCells()
     {
         int[] grids = { -1, 0, 1, -1, 0, 1 };
-        SceneTerrainData data = new SceneTerrainData(new Bounds(new Vector3(5, 5, 0), new Vector3(10, 20, 0)), 3, 2, 4, grids);
+        SceneTerrainData data = new SceneTerrainData(new Bounds { center = new Vector3(5, 5, 0), size = new Vector3(10, 20, 0) }, 3, 2, 4, grids);
         SceneTerrainData copy = new SceneTerrainData();
         copy.Decode(data.Encode());
 

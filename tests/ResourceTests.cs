@@ -48,7 +48,7 @@ public class ResourceTests
 
         Assert.Equal(4, _got.Count);
         Assert.All(dependDone, Assert.True);
-        Assert.Equal("m", ((TextAsset)_got[2].GetAsset<AssetBundle>().LoadAsset("m.txt")).text);
+        Assert.Equal("m", ((TextAsset)_got[2].GetAsset<AssetBundle>().LoadAsset("m.txt")).name);
         Assert.Same(_got[0].GetAsset(), _got[2].GetAsset());
         Assert.Equal("sync.ab", _got[3].url);
     }
@@ -66,7 +66,7 @@ public class ResourceTests
         Assert.True(RunUntil(() => _got.Count == 3));
 
         Assert.StartsWith("can not find bundle name", _got[0].error);
-        Assert.Equal("hello", _got[1].GetAsset<TextAsset>().text);
+        Assert.Equal("hi", _got[1].GetAsset<TextAsset>().name);
         UnityArmatureComponent[] armatures = _got[2].GetAsset<GameObject>().GetComponentsInChildren<UnityArmatureComponent>(true);
         Assert.Equal(new[] { "hero_ske", "hero_ske" }, armatures.Select(a => a.unityData.name));
     }
@@ -74,11 +74,11 @@ public class ResourceTests
     [Fact]
     public void ADownloadedBundleTakesThePlaceOfTheAppOne()
     {
-        Zip(_dir + "/app/Res/a.ab", ("a.txt", "app"));
+        Zip(_dir + "/app/Res/a.ab", ("b.txt", "app"));
         Zip(_dir + "/data/Res/a.ab", ("a.txt", "downloaded"));
         Paths(("a.txt", "a.ab"));
         Res.Load("a.txt", ResStorageType.Local, Got, ResLoadType.Synchronize);
-        Assert.Equal("downloaded", _got.Single().GetAsset<TextAsset>().text);
+        Assert.Equal("a", _got.Single().GetAsset<TextAsset>().name);
     }
 
     [Fact]

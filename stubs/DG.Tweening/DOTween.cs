@@ -21,22 +21,6 @@ namespace DG.Tweening
     {
     }
 
-    public static class TweenSettingsExtensions
-    {
-    }
-
-    public static class ShortcutExtensions
-    {
-    }
-
-    public static class ShortcutExtensions43
-    {
-    }
-
-    public static class ShortcutExtensions46
-    {
-    }
-
     public enum Ease
     {
         Unset, Linear, InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad, InCubic, OutCubic, InOutCubic,

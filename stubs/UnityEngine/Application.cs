@@ -67,7 +67,6 @@ namespace UnityEngine
         private static readonly System.Diagnostics.Stopwatch Clock = System.Diagnostics.Stopwatch.StartNew();
 
         public static float deltaTime { get; internal set; }
-        public static float time { get; internal set; }
 
         /// <summary>
         /// The real time since the program started.

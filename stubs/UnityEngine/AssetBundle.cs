@@ -174,7 +174,7 @@ namespace UnityEngine
                     asset.name = name;
                     return asset;
                 default:
-                    return new TextAsset(name, data);
+                    return new TextAsset(name);
             }
         }
 

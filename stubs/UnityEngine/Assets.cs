@@ -1,23 +1,14 @@
 // Stand-in for the engine's asset types UnityEngine.TextAsset, Texture, Texture2D and Shader.
 using System.Collections.Generic;
-using System.Text;
 using System.Text.RegularExpressions;
 
 namespace UnityEngine
 {
     public class TextAsset : Object
     {
-        internal TextAsset(string name, byte[] bytes)
+        internal TextAsset(string name)
         {
             this.name = name;
-            this.bytes = bytes;
-        }
-
-        public byte[] bytes { get; }
-
-        public string text
-        {
-            get { return Encoding.UTF8.GetString(bytes); }
         }
     }
 

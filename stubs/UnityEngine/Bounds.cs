@@ -6,12 +6,6 @@ namespace UnityEngine
         public Vector3 center;
         public Vector3 size;
 
-        public Bounds(Vector3 center, Vector3 size)
-        {
-            this.center = center;
-            this.size = size;
-        }
-
         public Vector3 min
         {
             get { return new Vector3(center.x - size.x / 2, center.y - size.y / 2, center.z - size.z / 2); }

@@ -1,4 +1,4 @@
-// Stand-in for the engine's UnityEngine.Coroutine, YieldInstruction, WaitForSeconds, CustomYieldInstruction and AsyncOperation.
+// Stand-in for the engine's UnityEngine.Coroutine, YieldInstruction, CustomYieldInstruction and AsyncOperation.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,16 +8,6 @@ namespace UnityEngine
 {
     public class YieldInstruction
     {
-    }
-
-    public sealed class WaitForSeconds : YieldInstruction
-    {
-        internal readonly float seconds;
-
-        public WaitForSeconds(float seconds)
-        {
-            this.seconds = seconds;
-        }
     }
 
     public abstract class CustomYieldInstruction : IEnumerator
@@ -75,8 +65,8 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Runs an iterator: a yielded IEnumerator runs nested; null waits a frame; an AsyncOperation,
-    /// WaitForSeconds or Coroutine waits until it is done, at least one frame.
+    /// Runs an iterator: a yielded IEnumerator runs nested; null waits a frame; an AsyncOperation
+    /// waits until it is done, at least one frame.
     /// </summary>
     public sealed class Coroutine : YieldInstruction
     {
@@ -85,7 +75,6 @@ namespace UnityEngine
         private readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
         private object _wait;
         private int _frame;
-        private float _until;
         private bool _done;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
@@ -113,8 +102,6 @@ namespace UnityEngine
                 switch (_wait)
                 {
                     case AsyncOperation op: return op.isDone;
-                    case Coroutine c: return c._done;
-                    case WaitForSeconds _: return Time.time >= _until;
                     default: return true;
                 }
             }
@@ -145,10 +132,6 @@ namespace UnityEngine
                     continue;
                 }
                 _frame = Time.frameCount;
-                if (_wait is WaitForSeconds w)
-                {
-                    _until = Time.time + w.seconds;
-                }
                 return;
             }
             Stop();

@@ -11,7 +11,6 @@ namespace UnityEngine
         {
             Time.frameCount++;
             Time.deltaTime = deltaTime;
-            Time.time += deltaTime;
             AsyncOperation.Poll();
             Behaviour[] all = Behaviour.live.ToArray();
             foreach (Behaviour b in all)

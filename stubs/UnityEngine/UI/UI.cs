@@ -14,7 +14,6 @@ namespace UnityEngine.EventSystems
 
     public interface IPointerClickHandler : IEventSystemHandler
     {
-        void OnPointerClick(PointerEventData eventData);
     }
 
     public abstract class AbstractEventData
