@@ -21,8 +21,9 @@ public static class TestEngine
     static string _dir;
 
     /// <summary>
-    /// Stops the last test's servers, loads and singletons, empties the config, then sets streamingAssetsPath to the
-    /// new temp folder's "app" and persistentDataPath to its "data"; returns the temp folder.
+    /// Stops the last test's servers, loads and singletons, empties the config, then sets
+    /// streamingAssetsPath to the new temp folder's "app" and persistentDataPath to its "data";
+    /// returns the temp folder.
     /// </summary>
     public static string Reset()
     {
