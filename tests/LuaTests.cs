@@ -101,7 +101,7 @@ public class LuaTests
     }
 
     [Fact]
-    public void AListenerThatRemovesItselfWhileCalledLeavesTheOthersCalled()
+    public void AListenerThatRemovesItselfOrALaterOneWhileCalledLeavesTheOthersCalled()
     {
         using LuaState L = NewState();
         Action remove = null;
@@ -133,14 +133,14 @@ public class LuaTests
             many.AddListener(f, null);
         }
 
-        remove = () => plain.RemoveListener(lua[0], null);
+        remove = () => plain.RemoveListener(lua[1], null);
         plain.Invoke();
-        remove = () => one.RemoveListener(lua[0], null);
+        remove = () => one.RemoveListener(lua[1], null);
         one.Invoke(1);
-        remove = () => many.RemoveListener(lua[0], null);
+        remove = () => many.RemoveListener(lua[1], null);
         many.Invoke();
         Assert.Equal(new[] { "first", "second", "first", "second", "first", "second" }, log);
-        Assert.Equal("first second third first second third first second third ", L.DoString("return log")[0]);
+        Assert.Equal("first third first third first third ", L.DoString("return log")[0]);
     }
 
     [Fact]

@@ -68,12 +68,14 @@ namespace Framework
 
         public void Invoke()
         {
-            for (LinkedListNode<Action> node = _listCsharpListener.First, next; node != null; node = next)
+            // After a call the walk goes on from the node's next, or, if the call removed the node,
+            // from the one that followed it.
+            for (LinkedListNode<Action> node = _listCsharpListener.First, next; node != null; node = node.List != null ? node.Next : next)
             {
                 next = node.Next;
                 node.Value.Invoke();
             }
-            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = next)
+            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = node.List != null ? node.Next : next)
             {
                 next = node.Next;
                 node.Value.Invoke();

@@ -66,13 +66,15 @@ namespace Framework
 
         public void Invoke(T arg)
         {
-            for (LinkedListNode<Action<T>> node = _listCsharpListener.First, next; node != null; node = next)
+            // After a call the walk goes on from the node's next, or, if the call removed the node,
+            // from the one that followed it.
+            for (LinkedListNode<Action<T>> node = _listCsharpListener.First, next; node != null; node = node.List != null ? node.Next : next)
             {
                 next = node.Next;
                 node.Value.Invoke(arg);
             }
 
-            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = next)
+            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = node.List != null ? node.Next : next)
             {
                 next = node.Next;
                 // The argument is passed to Lua through the generic Invoke of LuaListener.

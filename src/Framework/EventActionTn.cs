@@ -70,13 +70,15 @@ namespace Framework
         /// </summary>
         public void Invoke(params object[] arg)
         {
-            for (LinkedListNode<Action<object[]>> node = _listCsharpListener.First, next; node != null; node = next)
+            // After a call the walk goes on from the node's next, or, if the call removed the node,
+            // from the one that followed it.
+            for (LinkedListNode<Action<object[]>> node = _listCsharpListener.First, next; node != null; node = node.List != null ? node.Next : next)
             {
                 next = node.Next;
                 node.Value.Invoke(arg);
             }
 
-            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = next)
+            for (LinkedListNode<LuaListener> node = _listLuaListener.First, next; node != null; node = node.List != null ? node.Next : next)
             {
                 next = node.Next;
                 // The whole array goes to Lua as one value of type object[].
