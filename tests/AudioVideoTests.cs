@@ -191,6 +191,22 @@ public class AudioVideoTests
     }
 
     [Fact]
+    public void AListenerThatPlaysItsPathAgainIsCalledWhenThatPlayEnds()
+    {
+        Videos("a");
+        Action again = null;
+        again = () =>
+        {
+            _got.Add("end");
+            if (_got.Count < 2) Vm.PlayFullScreenVideoFile("v/a", again);
+        };
+        Vm.PlayFullScreenVideoFile("v/a", again);
+
+        Assert.True(RunUntil(() => _got.Count == 1));
+        Assert.True(RunUntil(() => _got.Count == 2));
+    }
+
+    [Fact]
     public void TheMaterialTurnsWhiteOnceFramesPassOne()
     {
         Videos("d");

@@ -20,7 +20,7 @@ public class BridgeTests
     static GameObject Tinted(Transform parent)
     {
         var go = new GameObject("r");
-        go.AddComponent<MeshRenderer>().material = new Material(null) { color = Red };
+        go.AddComponent<MeshRenderer>().sharedMaterial = new Material(null) { color = Red };
         go.transform.SetParent(parent, false);
         return go;
     }
@@ -70,11 +70,15 @@ public class BridgeTests
         Assert.Equal(new Vector3(2, 3, 1), sprite.localScale);
         Assert.True(sr.flipX && sr.flipY);
         Assert.Equal(new Vector3(-2, -3, 1), TransformUtil.GetScale(sprite));
+        TransformUtil.ReverseScaleX(sprite);
+        Assert.Equal(new Vector3(2, -3, 1), TransformUtil.GetScale(sprite));
 
         TransformUtil.SetScaleX(bones, -1);
         Assert.True(armature.flipX && !armature.flipY);
         Assert.False(bones.GetComponent<SpriteRenderer>().flipX);
         Assert.Equal(-1, TransformUtil.GetScaleX(bones));
+        TransformUtil.MulScale(bones, 2);
+        Assert.Equal(new Vector3(-2, 2, 2), TransformUtil.GetScale(bones));
     }
 
     [Fact]

@@ -19,6 +19,7 @@ public class DataTests
         writer.WriteFloat(1.5f);
         writer.WriteDouble(-2.25);
         writer.WriteString("名字");
+        Assert.Throws<System.OverflowException>(() => writer.WriteString(new string('a', 256)));
         writer.WriteBytes(new byte[] { 1, 2, 3 });
         byte[] bytes = writer.ToBytes();
         // Floats are stored in the reversed byte order: 1.5f is 00 00 C0 3F little-endian.

@@ -205,14 +205,18 @@ public class StartTests : IDisposable
     {
         UseAppViews();
         var calls = new List<string>();
-        new ResUpdateConfirmView().Show(null, "content", "OK", () => calls.Add("ok"));
+        var confirm = new ResUpdateConfirmView();
+        confirm.Show(null, "content", "OK", () => calls.Add("ok"));
         Assert.True(RunUntil(() => Stage.childCount == 1));
         Assert.Equal("content|OK|", Click("Dialog/Button"));
+        confirm.Close();
         Assert.Equal(0, Stage.childCount);
 
-        new ResUpdateSelectView().Show("title", "content", "Yes", "No", () => calls.Add("yes"), () => calls.Add("no"));
+        var select = new ResUpdateSelectView();
+        select.Show("title", "content", "Yes", "No", () => calls.Add("yes"), () => calls.Add("no"));
         Assert.True(RunUntil(() => Stage.childCount == 1));
         Assert.Equal("content|Yes|No|title", Click("Dialog/Btn_Cancel"));
+        select.Close();
         Assert.Equal(0, Stage.childCount);
         Assert.Equal(new[] { "ok", "no" }, calls);
     }

@@ -48,8 +48,8 @@ namespace Framework
 
         public void RemovePack(string key)
         {
-            // Removes only from the map; the key stays in GetAllPackageKey.
             _mapKey2version.Remove(key);
+            _listKey.Remove(key);
         }
 
         public bool ContainsPack(string key, string version)

@@ -28,7 +28,7 @@ namespace Framework
 
             _renderer = GetComponent<Renderer>();
             // Needs a Renderer on this object; the colour read here is what OnDisable restores.
-            _srcTintColor = _renderer.material.GetColor(TintColorName);
+            _srcTintColor = _renderer.sharedMaterial.GetColor(TintColorName);
         }
         private void OnDestroy()
         {

@@ -110,18 +110,16 @@ namespace Framework
 
         public void InvokeCallback()
         {
-            int count = _listCsListener.Count;
-            for (int i = 0; i < count; i++)
+            foreach (System.Action listener in _listCsListener.ToArray())
             {
-                _listCsListener[i]();
+                listener();
             }
-            count = _listLuaListener.Count;
-            for (int i = 0; i < count; i++)
+            foreach (LuaListener listener in _listLuaListener.ToArray())
             {
-                _listLuaListener[i].Invoke();
+                listener.Invoke();
             }
             // Clears after invoking so every listener runs at most once per playback; listeners
-            // added during invocation past the captured count are dropped too.
+            // added during invocation are dropped too.
             _listCsListener.Clear();
             _listLuaListener.Clear();
         }

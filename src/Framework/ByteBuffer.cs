@@ -144,10 +144,10 @@ namespace Framework
 
         public void WriteString(string v)
         {
-            // The length prefix is one byte, so it only round-trips strings of at most 255 UTF-8
-            // bytes; a 300-byte string records 44 as its length.
+            // The length prefix is one byte, so a string of more than 255 UTF-8 bytes throws
+            // before anything is written.
             byte[] chs = System.Text.Encoding.UTF8.GetBytes(v);
-            writer.Write((byte)chs.Length);
+            writer.Write(checked((byte)chs.Length));
             writer.Write(chs);
         }
 

@@ -224,75 +224,75 @@ namespace Framework
 
         public static void SetScaleX(Transform transform, float x)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.x = x;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
 
         public static void SetScaleY(Transform transform, float y)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.y = y;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
 
         public static void SetScaleZ(Transform transform, float z)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.z = z;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
 
         public static void MulScale(Transform transform, float rate)
         {
-            var s = transform.localScale * rate;
+            var s = TransformUtil.GetScale(transform) * rate;
             TransformUtil.SetScale(transform, s.x, s.y, s.z);
         }
 
         public static void MulScaleXY(Transform transform, float rate)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.x *= rate; scale.y *= rate;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
 
         public static void MulScaleX(Transform transform, float rate)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.x *= rate;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
 
         public static void MulScaleY(Transform transform, float rate)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.y *= rate;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
 
         public static void MulScaleZ(Transform transform, float rate)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.z *= rate;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
         public static void ReverseScaleX(Transform transform)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.x *= -1;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
 
         public static void ReverseScaleY(Transform transform)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.y *= -1;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }
 
         public static void ReverseScaleZ(Transform transform)
         {
-            var scale = transform.localScale;
+            var scale = TransformUtil.GetScale(transform);
             scale.z *= -1;
             TransformUtil.SetScale(transform, scale.x, scale.y, scale.z);
         }

@@ -30,6 +30,11 @@ namespace Framework
         protected override void StartCommand()
         {
             _currentIndex = 0;
+            if (_listCommand.Count == 0)
+            {
+                OnCompleted(Status.Success);
+                return;
+            }
             StartNextCommand();
         }
 

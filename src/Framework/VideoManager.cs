@@ -489,31 +489,27 @@ namespace Framework
         }
 
         /// <summary>
-        /// C# listeners run before Lua ones. Each chain is cleared afterwards but stays in its map,
-        /// so a later play of the same path reuses the list.
+        /// C# listeners run before Lua ones. Each chain leaves its map before it is called, so a
+        /// listener that plays the same path again registers on a new chain.
         /// </summary>
         private void InvokeVideoListener(string path)
         {
             // 调用C#类型的回调
-            if (_mapPath2csListener.TryGetValue(path, out var csChain))
+            if (_mapPath2csListener.Remove(path, out var csChain))
             {
                 for (var i = 0; i < csChain.Count; ++i)
                 {
                     csChain[i].Invoke();
                 }
-
-                csChain.Clear();
             }
 
             // 调用LUA类型的回调
-            if (_mapPath2luaListener.TryGetValue(path, out var luaChain))
+            if (_mapPath2luaListener.Remove(path, out var luaChain))
             {
                 for (var i = 0; i < luaChain.Count; ++i)
                 {
                     luaChain[i].Invoke();
                 }
-
-                luaChain.Clear();
             }
         }
 

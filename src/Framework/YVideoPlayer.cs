@@ -154,7 +154,11 @@ namespace Framework
             if (_enable != enable)
             {
                 _enable = enable;
-                UpdatePlayerEnable();
+                // Without a renderer nothing is loaded yet; Play applies the flag.
+                if (_renderer != null)
+                {
+                    UpdatePlayerEnable();
+                }
             }
         }
         public void SetIsUrl(bool isUrl)

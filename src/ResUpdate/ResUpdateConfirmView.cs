@@ -47,6 +47,7 @@ namespace ResUpdate
                 _resource = null;
                 _layer.RemoveChild(_transform);
                 MonoBehaviour.Destroy(_gameObject);
+                _gameObject = null;
             }
             else
             {

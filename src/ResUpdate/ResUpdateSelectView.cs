@@ -57,6 +57,7 @@ namespace ResUpdate
                 _resource = null;
                 _layer.RemoveChild(_transform);
                 UnityEngine.Object.Destroy(_gameObject);
+                _gameObject = null;
                 return;
             }
             ResManager.instance.Cancel(Url, OnLoadCompleted);

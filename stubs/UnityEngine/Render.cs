@@ -61,7 +61,7 @@ namespace UnityEngine
     {
         private Dictionary<string, Color> _colors;
 
-        public Material material { get; set; }
+        public Material sharedMaterial { get; set; }
 
         public void SetPropertyBlock(MaterialPropertyBlock properties)
         {
