@@ -446,37 +446,36 @@ namespace Framework
         /// @return 返回是否播放成功，并返回播放音的Index
         public int PlaySound(string path, Action callback, bool isLoop = false)
         {
-            // The variable names reuse "warn" but this overload works on the sound pool and list.
-            int warnIndex = -1;
-            AudioPlayer warnAudio = PlaySound(path, isLoop);
-            if (warnAudio == null)
+            int soundIndex = -1;
+            AudioPlayer soundAudio = PlaySound(path, isLoop);
+            if (soundAudio == null)
             {
                 callback();
             }
             else
             {
-                warnIndex = _listPlayingAudioSound.IndexOf(warnAudio);
-                warnAudio.AddListener(callback);
+                soundIndex = _listPlayingAudioSound.IndexOf(soundAudio);
+                soundAudio.AddListener(callback);
             }
 
-            return warnIndex;
+            return soundIndex;
         }
         
         public int PlaySound(string path, LuaFunction callback, LuaTable callObject, bool isLoop = false)
         {
-            int warnIndex = -1;
-            AudioPlayer warnAudio = PlaySound(path, isLoop);
-            if (warnAudio == null)
+            int soundIndex = -1;
+            AudioPlayer soundAudio = PlaySound(path, isLoop);
+            if (soundAudio == null)
             {
                 callback.Call(callObject);
             }
             else
             {
-                warnIndex = _listPlayingAudioSound.IndexOf(warnAudio);
-                warnAudio.AddListener(callback, callObject);
+                soundIndex = _listPlayingAudioSound.IndexOf(soundAudio);
+                soundAudio.AddListener(callback, callObject);
             }
 
-            return warnIndex;
+            return soundIndex;
         }
 
         /// <summary>
@@ -488,36 +487,36 @@ namespace Framework
         /// @return 返回是否播放成功，并返回播放音的Index
         public int PlayWWWSound(string path, Action callback, bool isLoop = false)
         {
-            int warnIndex = -1;
-            AudioPlayer warnAudio = PlayWWWSound(path, isLoop);
-            if (warnAudio == null)
+            int soundIndex = -1;
+            AudioPlayer soundAudio = PlayWWWSound(path, isLoop);
+            if (soundAudio == null)
             {
                 callback();
             }
             else
             {
-                warnIndex = _listPlayingAudioSound.IndexOf(warnAudio);
-                warnAudio.AddListener(callback);
+                soundIndex = _listPlayingAudioSound.IndexOf(soundAudio);
+                soundAudio.AddListener(callback);
             }
 
-            return warnIndex;
+            return soundIndex;
         }
 
         public int PlayWWWSound(string path, LuaFunction callback, LuaTable callObject, bool isLoop = false)
         {
-            int warnIndex = -1;
-            AudioPlayer warnAudio = PlayWWWSound(path, isLoop);
-            if (warnAudio == null)
+            int soundIndex = -1;
+            AudioPlayer soundAudio = PlayWWWSound(path, isLoop);
+            if (soundAudio == null)
             {
                 callback.Call(callObject);
             }
             else
             {
-                warnIndex = _listPlayingAudioSound.IndexOf(warnAudio);
-                warnAudio.AddListener(callback, callObject);
+                soundIndex = _listPlayingAudioSound.IndexOf(soundAudio);
+                soundAudio.AddListener(callback, callObject);
             }
 
-            return warnIndex;
+            return soundIndex;
         }
 
         public void StopSound(string path, Action callback)
