@@ -24,8 +24,8 @@ namespace Framework
 
         protected override void Decode(UnityWebRequest www)
         {
-            string contextString = www.downloadHandler.text;
-            _jsonObject = Json.Deserialize(contextString);
+            string text = www.downloadHandler.text;
+            _jsonObject = Json.Deserialize(text);
         }
     }
 }

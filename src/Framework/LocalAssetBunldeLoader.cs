@@ -26,8 +26,8 @@ namespace Framework
             // Only cancels dependency loads while some are still outstanding.
             if (_semaphore > 0)
             {
-                int oriDIndex = this._listDepend == null ? 0 : _listDepend.Count;
-                for (var i = 0; i < oriDIndex; i++)
+                int count = this._listDepend == null ? 0 : _listDepend.Count;
+                for (var i = 0; i < count; i++)
                 {
                     var depend = _listDepend[i];
                     Singleton<ResManager>.instance.Cancel(depend, OnDependLoaded);

@@ -14,7 +14,7 @@ namespace Framework {
 		/// Seconds of accumulated frame time, not wall clock time.
 		/// </summary>
 		private const int    TimeOutSecond = 6;
-		private float        _loadStartTime;
+		private float        _loadTime;
 		private UnityWebRequest _request;
 		private Coroutine    _coroutine;
 
@@ -40,7 +40,7 @@ namespace Framework {
 		}
 
 		private void LoadRemote() {
-			_loadStartTime = 0;
+			_loadTime = 0;
 			MonoSingleton<Scheduler>.instance.AddLateFrameListener(1, OnTick);
 			_coroutine = MonoSingleton<Scheduler>.instance.StartCoroutine(SendWebRequest());
 		}
@@ -92,8 +92,8 @@ namespace Framework {
 		}
 
 		private void OnTick(float deltaTime) {
-			_loadStartTime += deltaTime;
-			if (_loadStartTime > TimeOutSecond) {
+			_loadTime += deltaTime;
+			if (_loadTime > TimeOutSecond) {
 				OnTimeOut();
 			}
 		}

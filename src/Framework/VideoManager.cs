@@ -106,12 +106,12 @@ namespace Framework
         /// </summary>
         public void PlayFullScreenVideoFile(string path, Action callback)
         {
-            if (!_mapPath2csListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2csListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<Action>();
-                _mapPath2csListener.Add(path, newChain);
+                chain = new List<Action>();
+                _mapPath2csListener.Add(path, chain);
             }
-            newChain.Add(callback);
+            chain.Add(callback);
 
             if (!PlayFullScreenVideoFile(path)) InvokeVideoListener(path);
         }
@@ -120,78 +120,78 @@ namespace Framework
         /// </summary>
         public void PlayFullScreenVideoFile(string path, LuaFunction callback, LuaTable callObject)
         {
-            if (!_mapPath2luaListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2luaListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<LuaListener>();
-                _mapPath2luaListener.Add(path, newChain);
+                chain = new List<LuaListener>();
+                _mapPath2luaListener.Add(path, chain);
             }
-            newChain.Add(new LuaListener(callback, callObject));
+            chain.Add(new LuaListener(callback, callObject));
 
             if (!PlayFullScreenVideoFile(path)) InvokeVideoListener(path);
         }
         public void PlaySceneVideoFile(string path, Action callback)
         {
-            if (!_mapPath2csListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2csListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<Action>();
-                _mapPath2csListener.Add(path, newChain);
+                chain = new List<Action>();
+                _mapPath2csListener.Add(path, chain);
             }
-            newChain.Add(callback);
+            chain.Add(callback);
 
             if (!PlaySceneVideoFile(path)) InvokeVideoListener(path);
         }
         public void PlaySceneVideoFile(string path, LuaFunction callback, LuaTable callObject)
         {
-            if (!_mapPath2luaListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2luaListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<LuaListener>();
-                _mapPath2luaListener.Add(path, newChain);
+                chain = new List<LuaListener>();
+                _mapPath2luaListener.Add(path, chain);
             }
-            newChain.Add(new LuaListener(callback, callObject));
+            chain.Add(new LuaListener(callback, callObject));
 
             if (!PlaySceneVideoFile(path)) InvokeVideoListener(path);
         }
         public void PlayTextureVideoFile(string path, RenderTexture texture, LuaFunction callback, LuaTable callObject)
         {
-            if (!_mapPath2luaListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2luaListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<LuaListener>();
-                _mapPath2luaListener.Add(path, newChain);
+                chain = new List<LuaListener>();
+                _mapPath2luaListener.Add(path, chain);
             }
-            newChain.Add(new LuaListener(callback, callObject));
+            chain.Add(new LuaListener(callback, callObject));
 
             if (!PlayTextureVideoFile(path, texture)) InvokeVideoListener(path);
         }
         public void PlayTextureVideoFile(string path, RenderTexture texture, Action callback)
         {
-            if (!_mapPath2csListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2csListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<Action>();
-                _mapPath2csListener.Add(path, newChain);
+                chain = new List<Action>();
+                _mapPath2csListener.Add(path, chain);
             }
-            newChain.Add(callback);
+            chain.Add(callback);
 
             if (!PlayTextureVideoFile(path, texture)) InvokeVideoListener(path);
         }
         public void PlayMaterialVideoFile(string path, Material material, LuaFunction callback, LuaTable callObject)
         {
-            if (!_mapPath2luaListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2luaListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<LuaListener>();
-                _mapPath2luaListener.Add(path, newChain);
+                chain = new List<LuaListener>();
+                _mapPath2luaListener.Add(path, chain);
             }
-            newChain.Add(new LuaListener(callback, callObject));
+            chain.Add(new LuaListener(callback, callObject));
 
             if (!PlayMaterialVideoFile(path, material)) InvokeVideoListener(path);
         }
         public void PlayMaterialVideoFile(string path, Material material, Action callback)
         {
-            if (!_mapPath2csListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2csListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<Action>();
-                _mapPath2csListener.Add(path, newChain);
+                chain = new List<Action>();
+                _mapPath2csListener.Add(path, chain);
             }
-            newChain.Add(callback);
+            chain.Add(callback);
 
             if (!PlayMaterialVideoFile(path, material)) InvokeVideoListener(path);
         }
@@ -202,67 +202,67 @@ namespace Framework
         /// </summary>
         public void PlayFullScreenVideoUrl(string path, Action callback)
         {
-            if (!_mapPath2csListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2csListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<Action>();
-                _mapPath2csListener.Add(path, newChain);
+                chain = new List<Action>();
+                _mapPath2csListener.Add(path, chain);
             }
-            newChain.Add(callback);
+            chain.Add(callback);
 
             if (!PlayFullScreenVideoUrl(path)) InvokeVideoListener(path);
         }
         public void PlayFullScreenVideoUrl(string path, LuaFunction callback, LuaTable callObject)
         {
-            if (!_mapPath2luaListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2luaListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<LuaListener>();
-                _mapPath2luaListener.Add(path, newChain);
+                chain = new List<LuaListener>();
+                _mapPath2luaListener.Add(path, chain);
             }
-            newChain.Add(new LuaListener(callback, callObject));
+            chain.Add(new LuaListener(callback, callObject));
 
             if (!PlayFullScreenVideoUrl(path)) InvokeVideoListener(path);
         }
         public void PlaySceneVideoUrl(string path, Action callback)
         {
-            if (!_mapPath2csListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2csListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<Action>();
-                _mapPath2csListener.Add(path, newChain);
+                chain = new List<Action>();
+                _mapPath2csListener.Add(path, chain);
             }
-            newChain.Add(callback);
+            chain.Add(callback);
 
             if (!PlaySceneVideoUrl(path)) InvokeVideoListener(path);
         }
         public void PlaySceneVideoUrl(string path, LuaFunction callback, LuaTable callObject)
         {
-            if (!_mapPath2luaListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2luaListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<LuaListener>();
-                _mapPath2luaListener.Add(path, newChain);
+                chain = new List<LuaListener>();
+                _mapPath2luaListener.Add(path, chain);
             }
-            newChain.Add(new LuaListener(callback, callObject));
+            chain.Add(new LuaListener(callback, callObject));
 
             if (!PlaySceneVideoUrl(path)) InvokeVideoListener(path);
         }
         public void PlayTextureVideoUrl(string path, RenderTexture texture, Action callback)
         {
-            if (!_mapPath2csListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2csListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<Action>();
-                _mapPath2csListener.Add(path, newChain);
+                chain = new List<Action>();
+                _mapPath2csListener.Add(path, chain);
             }
-            newChain.Add(callback);
+            chain.Add(callback);
 
             if (!PlayTextureVideoUrl(path, texture)) InvokeVideoListener(path);
         }
         public void PlayTextureVideoUrl(string path, RenderTexture texture, LuaFunction callback, LuaTable callObject)
         {
-            if (!_mapPath2luaListener.TryGetValue(path, out var newChain))
+            if (!_mapPath2luaListener.TryGetValue(path, out var chain))
             {
-                newChain = new List<LuaListener>();
-                _mapPath2luaListener.Add(path, newChain);
+                chain = new List<LuaListener>();
+                _mapPath2luaListener.Add(path, chain);
             }
-            newChain.Add(new LuaListener(callback, callObject));
+            chain.Add(new LuaListener(callback, callObject));
 
             if (!PlayTextureVideoUrl(path, texture)) InvokeVideoListener(path);
         }

@@ -10,7 +10,7 @@ namespace Framework
     /// </summary>
     public class YVideoMaterialMode : IYVideoRenderMode
     {
-        private static readonly Color PreparedColor = new Color(0, 0, 0, 0);
+        private static readonly Color PreparingColor = new Color(0, 0, 0, 0);
 
         private Material _material;
 
@@ -19,7 +19,7 @@ namespace Framework
             _material = args[0] as Material;
             // Transparent until OnPrepared sets white, so the material shows nothing before frames
             // are ready.
-            _material.color = PreparedColor;
+            _material.color = PreparingColor;
         }
         public void Play(VideoPlayer videoPlayer)
         {

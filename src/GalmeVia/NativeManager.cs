@@ -242,13 +242,13 @@ namespace GalmeVia
 
         private void Notify(NativeMessageType messageType, string args = null)
         {
-            EventActionT1<string> phoneListeners;
-            if (_mapType2listener.TryGetValue(messageType, out phoneListeners))
+            EventActionT1<string> listeners;
+            if (_mapType2listener.TryGetValue(messageType, out listeners))
             {
                 // Listeners run first and are then cleared, so each registration receives at most
                 // one message.
-                phoneListeners.Invoke(args);
-                phoneListeners.RemoveAllListener();
+                listeners.Invoke(args);
+                listeners.RemoveAllListener();
             }
         }
 
