@@ -62,7 +62,7 @@ namespace ResUpdate
             this._resource = resource;
             // Retain keeps the prefab resource loaded while the instance exists.
             this._resource.Retain();
-            _gameObject = MonoBehaviour.Instantiate(resource.GetAsset<GameObject>()) as GameObject;
+            _gameObject = MonoBehaviour.Instantiate(resource.GetAsset<GameObject>());
             _transform = _gameObject.transform;
             _layer = MonoSingleton<UILayerManager>.instance.GetLayer(UILayerType.Stage);
             _layer.AddChild(_transform, false);

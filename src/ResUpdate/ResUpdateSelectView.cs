@@ -71,9 +71,9 @@ namespace ResUpdate
             _gameObject = UnityEngine.Object.Instantiate(resource.GetAsset<GameObject>());
             _transform = _gameObject.transform;
             
-            // The dialog goes on UI layer 6; the child paths below must match the prefab's
+            // The dialog goes on the Stage layer; the child paths below must match the prefab's
             // hierarchy, or Find returns null.
-            _layer = MonoSingleton<UILayerManager>.instance.GetLayer(6);
+            _layer = MonoSingleton<UILayerManager>.instance.GetLayer(UILayerType.Stage);
             _layer.AddChild(_transform, false);
             _txtContent = _transform.Find("Dialog/Text").GetComponent<Text>();
             _txtConfirm = _transform.Find("Dialog/Btn_Confirm/Text").GetComponent<Text>();
