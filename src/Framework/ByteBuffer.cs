@@ -276,10 +276,9 @@ namespace Framework
 
             // One-byte length prefix, matching WriteString.
             ushort len = ReadByte();
-            byte[] buffer = new byte[len];
             // ReadBytes may return fewer bytes than len at end of stream, so a short message
             // yields a shorter string instead of throwing.
-            buffer = reader.ReadBytes(len);
+            byte[] buffer = reader.ReadBytes(len);
             return System.Text.Encoding.UTF8.GetString(buffer);
 
 
@@ -288,8 +287,7 @@ namespace Framework
         public string ReadCommand()
         {
             byte len = ReadByte();
-            byte[] buffer = new byte[len];
-            buffer = reader.ReadBytes(len);
+            byte[] buffer = reader.ReadBytes(len);
             return System.Text.Encoding.UTF8.GetString(buffer);
         }
 
@@ -321,8 +319,7 @@ namespace Framework
 
         public string ReadString(int len)
         {
-            byte[] buffer = new byte[len];
-            buffer = reader.ReadBytes(len);
+            byte[] buffer = reader.ReadBytes(len);
             return System.Text.Encoding.UTF8.GetString(buffer);
         }
         public byte[] ReadBytes(int len)

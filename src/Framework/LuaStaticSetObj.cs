@@ -109,8 +109,7 @@ namespace Framework
         public static void scale_mul(Transform transform, float rate)
         {
             // Scales all three axes, z included. A negative rate mirrors on every axis at once.
-            var s = transform.localScale * rate;
-            transform.localScale = s;
+            transform.localScale = transform.localScale * rate;
         }
         public static void scale_mul_xy(Transform transform, float rate)
         {

@@ -332,12 +332,11 @@ namespace Framework
             // 7.5, 0, 5. With no children the division yields a non-finite step, which the loop
             // below never uses.
             float step = (maxZ - minZ) / count;
-            float now = minZ;
             for (int i = 0; i < count; i++)
             {
                 var child = list[i];
                 var position = child.localPosition;
-                position.z = (now + step * i);
+                position.z = minZ + step * i;
                 child.localPosition = position;
             }
         }
