@@ -49,7 +49,7 @@ public class StartTests : IDisposable
     static StartContext StartProgram(out string url)
     {
         Starter starter = StartApp(url = NotFound());
-        Assert.True(RunUntil(() => Field<Command>(starter, "_command")?.status == Command.Status.Success, 0.02f));
+        Assert.True(RunUntil(() => Field<Command>(starter, "_command")?.status == Command.Status.Success));
         return Field<StartContext>(starter, "_context");
     }
 
